@@ -156,7 +156,7 @@ namespace Bluetooth_GUI
 
 			try
 			{
-				if ((DeviceData.CalAndConfig.ControlSignal == ControlSignalType.IN1_MA) && (DeviceData.OperationalMode == OPERATIONAL_MODE.SETUP))
+				if ((DeviceData.CalAndConfig.ControlSignal == CONTROL_SIGNAL_TYPE.ANALOG) && (DeviceData.OperationalMode == OPERATIONAL_MODE.SETUP))
 				{
 					// The sender's Tag must be a ControlTagClass whose ModifyIndex is a
 					// SIGNAL_LOW_HIGH value. A bad cast lands in the catch below and is only

@@ -74,7 +74,15 @@ namespace Bluetooth_GUI
                 return RetVal;
             }
 
-            RetVal = CP.GetRecordedTrendsList(ref DeviceData, ref UpdateTrends, ref RecordingTrendIndex);
+            if (UsingInternalSimulator)
+            {
+                RetVal = InternalSimulatorForm.GetRecordedTrendsList(ref DeviceData);
+                UpdateTrends = !DoesDeviceTrendListMatchOurCache();
+            }
+            else
+            {
+                RetVal = CP.GetRecordedTrendsList(ref DeviceData, ref UpdateTrends, ref RecordingTrendIndex);
+            }
             if (RetVal != ErrorCodes.NO_ERROR)
             {
                 return RetVal;

@@ -8,7 +8,6 @@ using System.Threading;
 using System.Windows.Forms;
 using InTheHand.Net;
 using InTheHand.Net.Sockets;
-using InTheHand.Windows.Forms;
 
 
 namespace Bluetooth_GUI

@@ -322,7 +322,7 @@ namespace Bluetooth_GUI
                 InitCalAndConfigTextBoxTags();
 
                 FillInInfoFromModelData(ref DeviceData);
-                Utilities.AddToOdometer(ref SimulatorItems);
+                AddToOdometer(ref SimulatorItems);
 
                 DeviceData.HaveStatusData = true;
             }
@@ -354,7 +354,7 @@ namespace Bluetooth_GUI
                 InitCalAndConfigTextBoxTags();
 
                 FillInInfoFromModelData(ref DeviceData);
-                Utilities.AddToOdometer(ref SimulatorItems);
+                AddToOdometer(ref SimulatorItems);
 
                 DeviceData.HaveStatusData = true;
             }
@@ -427,7 +427,7 @@ namespace Bluetooth_GUI
                 InitCalAndConfigTextBoxTags();
 
                 FillInInfoFromModelData(ref DeviceData);
-                Utilities.AddToOdometer(ref SimulatorItems);
+                AddToOdometer(ref SimulatorItems);
 
                 DeviceData.HaveStatusData = true;
             }
@@ -1049,7 +1049,7 @@ namespace Bluetooth_GUI
 
                     // The analog input boxes are enabled only in SETUP with a 0–20 mA control
                     // signal. In SETUP with any other signal they keep their previous state.
-                    if (DeviceData.CalAndConfig.ControlSignal == CONTROL_SIGNAL_OPTION.CURRENT_0_TO_20_MA)
+                    if (DeviceData.CalAndConfig.ControlSignal == CONTROL_SIGNAL_TYPE.ANALOG)
                     {
                         SetAnalogInputTextBoxesEnable(true);
                     }

@@ -613,33 +613,33 @@ namespace Bluetooth_GUI
                 {
                     case "Off":
                         DeviceData.PSTSettings.PstTrigger = PstTrigerType.Off;
-                        CP.SetPSTSettings(ref DeviceData, COMMAND_IDS.SET_PST_TRIGGER, ref BluetoothStackOrAlarmError);
+                        CP.SetPSTSettings(ref DeviceData, (int)PSTSetPointIndex.PST_TRIGGER, ref BluetoothStackOrAlarmError);
                         break;
                     case "Signal":
                         DeviceData.PSTSettings.PstTrigger = PstTrigerType.Signal;
-                        CP.SetPSTSettings(ref DeviceData, COMMAND_IDS.SET_PST_TRIGGER, ref BluetoothStackOrAlarmError);
+                        CP.SetPSTSettings(ref DeviceData, (int)PSTSetPointIndex.PST_TRIGGER, ref BluetoothStackOrAlarmError);
                         break;
                     case "Auto":
                         DeviceData.PSTSettings.PstTrigger = PstTrigerType.Auto;
-                        CP.SetPSTSettings(ref DeviceData, COMMAND_IDS.SET_PST_TRIGGER, ref BluetoothStackOrAlarmError);
+                        CP.SetPSTSettings(ref DeviceData, (int)PSTSetPointIndex.PST_TRIGGER, ref BluetoothStackOrAlarmError);
                         break;
                     case "Contact-Powered":
                         DeviceData.PSTSettings.PstTrigger = PstTrigerType.ContactPowered;
-                        CP.SetPSTSettings(ref DeviceData, COMMAND_IDS.SET_PST_TRIGGER, ref BluetoothStackOrAlarmError);
+                        CP.SetPSTSettings(ref DeviceData, (int)PSTSetPointIndex.PST_TRIGGER, ref BluetoothStackOrAlarmError);
                         break;
                     case "Contact-Unpowered":
                         DeviceData.PSTSettings.PstTrigger = PstTrigerType.ContactUnpowered;
-                        CP.SetPSTSettings(ref DeviceData, COMMAND_IDS.SET_PST_TRIGGER, ref BluetoothStackOrAlarmError);
+                        CP.SetPSTSettings(ref DeviceData, (int)PSTSetPointIndex.PST_TRIGGER, ref BluetoothStackOrAlarmError);
                         break;
 
                     case "Contact-Powered-Auto":
                         DeviceData.PSTSettings.PstTrigger = PstTrigerType.ContactPoweredAuto;
-                        CP.SetPSTSettings(ref DeviceData, COMMAND_IDS.SET_PST_TRIGGER, ref BluetoothStackOrAlarmError);
+                        CP.SetPSTSettings(ref DeviceData, (int)PSTSetPointIndex.PST_TRIGGER, ref BluetoothStackOrAlarmError);
                         break;
 
                     case "Contact-Unpowered-Auto":
                         DeviceData.PSTSettings.PstTrigger = PstTrigerType.ContactUnpoweredAuto;
-                        CP.SetPSTSettings(ref DeviceData, COMMAND_IDS.SET_PST_TRIGGER, ref BluetoothStackOrAlarmError);
+                        CP.SetPSTSettings(ref DeviceData, (int)PSTSetPointIndex.PST_TRIGGER, ref BluetoothStackOrAlarmError);
                         break;
 
 
@@ -656,7 +656,7 @@ namespace Bluetooth_GUI
             {
                 // The selected index is stored as the raw increment value before it is sent.
                 DeviceData.PSTSettings.IncrementValue.Value.SetRawVal(comboIncrement.SelectedIndex);
-                CP.SetPSTSettings(ref DeviceData, COMMAND_IDS.SET_PST_INCREMENT, ref BluetoothStackOrAlarmError);
+                CP.SetPSTSettings(ref DeviceData, (int)PSTSetPointIndex.PST_INCREMENT, ref BluetoothStackOrAlarmError);
             }
         }
 
@@ -673,7 +673,7 @@ namespace Bluetooth_GUI
                         /* user is selecting 0, so we can set the value to 0 */
                         DeviceData.PSTSettings.OffPointYesNo = false;
                         DeviceData.PSTSettings.OffPoint.Value.SetRawVal(0);                        
-                        CP.SetPSTSettings(ref DeviceData, COMMAND_IDS.SET_PST_OFF_POINT, ref BluetoothStackOrAlarmError);
+                        CP.SetPSTSettings(ref DeviceData, (int)PSTSetPointIndex.PST_OFFPOINT, ref BluetoothStackOrAlarmError);
                        /* need to reset the signal deviation factor */ 
                         this.SetPSTSettingsLimits();
                         break;
@@ -698,7 +698,7 @@ namespace Bluetooth_GUI
                                
                             offpointsetvalue++;
                             DeviceData.PSTSettings.OffPoint.Value.SetRawVal(offpointsetvalue);                            
-                            CP.SetPSTSettings(ref DeviceData, COMMAND_IDS.SET_PST_OFF_POINT, ref BluetoothStackOrAlarmError);
+                            CP.SetPSTSettings(ref DeviceData, (int)PSTSetPointIndex.PST_OFFPOINT, ref BluetoothStackOrAlarmError);
                            /* need to reset the signal deviation factor */               
                             this.SetPSTSettingsLimits();
                         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Threading;
 using System.Windows.Forms;
-using InTheHand;
 
 using System.Net.Sockets;
 

@@ -10,9 +10,7 @@ using System.Windows.Forms;
 using ClosedXML.Excel;
 using InTheHand.Net;
 using InTheHand.Net.Bluetooth;
-using InTheHand.Net.Bluetooth.AttributeIds;
 using InTheHand.Net.Sockets;
-using Bluetooth_Comms;
 
 
 namespace Bluetooth_GUI
@@ -275,7 +273,7 @@ namespace Bluetooth_GUI
                     break;
             }
 
-            if (DeviceData.LastError == LAST_ERROR_STATES.NO_ERRROR)
+            if (DeviceData.LastError == DEVICE_ERROR_CODES.NO_ERROR)
             {
                 labelOpStatusDiagnostics2.Text = "None";
                 panelOperationalStatusDiagnostics2.BackColor = COLORS.COLOR_OK;

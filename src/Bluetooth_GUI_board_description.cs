@@ -25,8 +25,13 @@ namespace Bluetooth_GUI {
 		/// <summary>
 		/// Starts at 1, so zero or default matches no named option.
 		/// </summary>
-		NONE = 1,
-		CURRENT = 2,
+		NONE = 2,
+		CURRENT = 1,
+		// ClearErrorOptions returns these as DialogResult values; closing that dialog gives
+		// DialogResult.Cancel (2), so Cancel must be NONE.
+		CLEAR_CURRENT = CURRENT,
+		CLEAR_HISTORIC = HISTORIC,
+		CANCEL_CLEAR_ERRORS = NONE,
 		HISTORIC = 3
 	}
 
