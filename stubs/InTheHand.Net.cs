@@ -233,7 +233,7 @@ namespace InTheHand.Net.Sockets
     /// </summary>
     public class BluetoothComponent
     {
-        private const int InquiryStepMs = 1500;
+        private const int InquiryStepMs = 300;
 
         public event EventHandler<DiscoverDevicesEventArgs> DiscoverDevicesProgress;
         public event EventHandler<DiscoverDevicesEventArgs> DiscoverDevicesComplete;
