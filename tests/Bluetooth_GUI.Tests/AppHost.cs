@@ -43,6 +43,10 @@ namespace Bluetooth_GUI.Tests
             }
             Starts.Add(args);
             WaitFor(() => (Form = Application.OpenForms.OfType<BluetoothMainForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible)) != null, "main form");
+            // Form1_Load pumps messages; nothing is sent to the form until it has ended.
+            FieldInfo Sized = typeof(BluetoothMainForm).GetField("MinPanelWidth", BindingFlags.Instance | BindingFlags.NonPublic);
+            WaitFor(() => (int)Sized.GetValue(Form) != 0, "end of load");
+            Thread.Sleep(300);
         }
 
         public static void WaitFor(Func<bool> condition, string what, int timeoutMs = 20000)
@@ -81,7 +85,9 @@ namespace Bluetooth_GUI.Tests
 
         public T Control<T>(string name) where T : Control
         {
-            return Get(() => (T)Form.Controls.Find(name, true).Single());
+            T found = null;
+            WaitFor(() => (found = Get(() => (T)Form.Controls.Find(name, true).Single())) != null, name);
+            return found;
         }
 
         /// <summary>Starts a click on the UI thread without waiting, as a modal dialog may follow.</summary>
@@ -136,8 +142,8 @@ namespace Bluetooth_GUI.Tests
             ListView list = Control<ListView>("listViewFoundDevices");
             string name = simulator ? "Local Simulator" : "C0";
             WaitFor(() => Get(() => list.Items.Cast<ListViewItem>().Any(i => i.Text.StartsWith(name))), "device in list");
-            WaitFor(() => !Form.BC.AreWeSeaching, "search end");
-            Do(() => list.Items.Cast<ListViewItem>().First(i => i.Text.StartsWith(name)).Selected = true);
+            WaitFor(() => !Form.BC.AreWeSeaching && Form.PanelSubMode == PANEL_SUB_MODE.NOT_CONNECTED, "search end");
+            WaitFor(() => Get(() => (list.Items.Cast<ListViewItem>().First(i => i.Text.StartsWith(name)).Selected = true) && list.SelectedItems.Count == 1), "selected device");
             IAsyncResult click = Click("buttonConnect");
             AnswerInput(key);
             Finish(click);
