@@ -1863,7 +1863,7 @@ namespace Bluetooth_GUI
                 {
                     MostRecentEntryIndex = Count1 + LastItem.Index;
                 }
-                else
+                else if (TotalEntries != 0) // an empty log (no entries) is no failed read
                 {
                     return ErrorCodes.ERROR_READING_ERROR_LOG;
                 }

@@ -233,6 +233,9 @@ namespace Bluetooth_GUI
             {
                 DeviceErrorClass Known = Parent.SimulatorItems.DeviceErrors.ErrorList.Find(E => E.DeviceErrorCode == Code);
                 ActiveErrors.ErrorList.Add(new DeviceErrorClass(Code, (Known != null) ? Known.ErrorString : Code.ToString(), 0, 0));
+                // The device keeps its last error after the error clears; reads that copy the
+                // whole simulated device (service report, calibration reads) take it from here.
+                Parent.SimulatorItems.LastError = Code;
             }
 
             Parent.SimulatorItems.ActiveErrors = ActiveErrors;
