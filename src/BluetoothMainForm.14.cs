@@ -24,9 +24,9 @@ namespace Bluetooth_GUI
                     int selectedTrend = listViewTrendsSaved.SelectedItems[0].Index;
                     int selectedTrendIndex = this.TD[selectedTrend].TrendIndex;
 
-                    ReadOneCompleteTrendData(selectedTrend);
-
                     CurrentlyPaintedTrend = selectedTrend;
+
+                    ReadOneCompleteTrendData(selectedTrend);
 
                     // A new ZoomControl per selection resets zoom to the selected trend's record
                     // time.
@@ -249,20 +249,20 @@ namespace Bluetooth_GUI
                     }
                 }
 
-                // Dead time is not divided by 1000 but T86 is. With command change at 20, feedback
-                // change at 25, PFeedback85 at 120 and SampleRate 10, Deadtime is 50 and T86 is
-                // 1.0.
-                TDFP.Deadtime = (TDFP.PFeedbackChanged - TDFP.PCommandChanged) * (double)TD[Index].SampleRate;
-                TDFP.T86 = (TDFP.PFeedback85 - TDFP.PCommandChanged) * (double)TD[Index].SampleRate / 1000.0;
+                // SampleRate is in seconds, so dead time is turned into ms and T86 stays in s. With
+                // command change at 20, feedback change at 25, PFeedback85 at 120 and SampleRate
+                // 0.01, Deadtime is 50 and T86 is 1.0.
+                TDFP.Deadtime = (TDFP.PFeedbackChanged - TDFP.PCommandChanged) * (double)TD[Index].SampleRate * 1000.0;
+                TDFP.T86 = (TDFP.PFeedback85 - TDFP.PCommandChanged) * (double)TD[Index].SampleRate;
 
                 // in case we don't have the whole set of trends we just use those available
                 if ((TD[Index].FB.Length > TDFP.PMaxOutput) && (TD[Index].FB.Length > TDFP.PMinOutput))
                 {
                     TDFP.MaximumOutput = TD[Index].FB[TDFP.PMaxOutput];
                     TDFP.MinimumOutput = TD[Index].FB[TDFP.PMinOutput];
-                    // Worked number: FB 25 at point 30 and FB 75 at point 80 give 50/50*1000*10 =
-                    // 10000 with SampleRate 10.
-                    TDFP.AverageSpeed = (TD[Index].FB[TDFP.PFeedback75] - TD[Index].FB[TDFP.PFeedback25]) / (TDFP.PFeedback75 - TDFP.PFeedback25) * 1000.0 * (double)TD[Index].SampleRate;
+                    // Worked number: FB 25 at point 30 and FB 75 at point 80 give 50/50/0.01 =
+                    // 100 %/sec with SampleRate 0.01.
+                    TDFP.AverageSpeed = (TD[Index].FB[TDFP.PFeedback75] - TD[Index].FB[TDFP.PFeedback25]) / (TDFP.PFeedback75 - TDFP.PFeedback25) / (double)TD[Index].SampleRate;
                 }
             }
 

@@ -353,7 +353,7 @@ namespace Bluetooth_GUI
                     // RecordTime and SampleRate are written with two decimals. For example, a rate
                     // of 2.5 shows as "2.50".
                     sw.WriteLine("Length," + Trend.RecordTime.ToString("0.00") + ",seconds");
-                    sw.WriteLine("Sample Rate," + Trend.SampleRate.ToString("0.00") + ",ms");
+                    sw.WriteLine("Sample Rate," + (Trend.SampleRate * 1000.0).ToString("0.00") + ",ms");
                     // The declared point count is written as is, even when the arrays hold fewer
                     // samples.
                     sw.WriteLine("Number of Points," + Trend.NumPoints.ToString());
@@ -367,7 +367,7 @@ namespace Bluetooth_GUI
                     // IndexOutOfRangeException is caught and reported as a write error.
                     for (int i = 0; i < Math.Min(Trend.NumPoints, Trend.AO.Length ); i += 2)
                     {
-                        sw.WriteLine((i * Trend.SampleRate).ToString("0.00") + "," + Trend.CS[i].ToString("0.00") + "," + Trend.FB[i].ToString("0.00") + "," + Trend.AO[i].ToString("0.00"));
+                        sw.WriteLine((i * Trend.SampleRate * 1000.0).ToString("0.00") + "," + Trend.CS[i].ToString("0.00") + "," + Trend.FB[i].ToString("0.00") + "," + Trend.AO[i].ToString("0.00"));
                     }
                 }
             }
@@ -918,7 +918,7 @@ namespace Bluetooth_GUI
                 WriteOneParameter(worksheet, ref row, "Record Date", Trend.RecordDate);
                 // Written as numbers, so the units live in the label text rather than in column C.
                 WriteOneParameter(worksheet, ref row, "Length (seconds)", Trend.RecordTime);
-                WriteOneParameter(worksheet, ref row, "Sample Rate (ms)", Trend.SampleRate);
+                WriteOneParameter(worksheet, ref row, "Sample Rate (ms)", Trend.SampleRate * 1000.0);
                 WriteOneParameter(worksheet, ref row, "Number of Points", Trend.NumPoints);
 
                 // One blank row separates the metadata from the sample table.
@@ -940,7 +940,7 @@ namespace Bluetooth_GUI
                 {
                     // Time is the sample index times the rate. For example, sample 4 at 2.5 ms is
                     // 10.
-                    worksheet.Cell(GetExcelA1Reference(i + row + 1, 1)).Value = (i * Trend.SampleRate);
+                    worksheet.Cell(GetExcelA1Reference(i + row + 1, 1)).Value = (i * Trend.SampleRate * 1000.0);
                     worksheet.Cell(GetExcelA1Reference(i + row + 1, 2)).Value = Trend.CS[i];
                     worksheet.Cell(GetExcelA1Reference(i + row + 1, 3)).Value = Trend.FB[i];
                     worksheet.Cell(GetExcelA1Reference(i + row + 1, 4)).Value = Trend.AO[i];

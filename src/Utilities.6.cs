@@ -227,11 +227,16 @@ namespace Bluetooth_GUI
             }
         }
 
+        /// <summary>
+        /// The form is asked whether an Invoke is needed: under Mono a control whose handle is not
+        /// made yet says no on any thread, and would then get its handle on a worker thread.
+        /// </summary>
         public static void SetControlVisibleFromGUIThread(Control C, bool Visible)
         {
-            if (C.InvokeRequired)
+            Control Gui = C.TopLevelControl ?? C;
+            if (Gui.InvokeRequired)
             {
-                C.Invoke(new MethodInvoker(delegate { C.Visible = Visible; }));
+                Gui.Invoke(new MethodInvoker(delegate { C.Visible = Visible; }));
             }
             else
             {
@@ -241,9 +246,10 @@ namespace Bluetooth_GUI
 
         public static void SetProgressBarValueFromGUIThread(ProgressBar Bar, int Value)
         {
-            if (Bar.InvokeRequired)
+            Control Gui = Bar.TopLevelControl ?? Bar;
+            if (Gui.InvokeRequired)
             {
-                Bar.Invoke(new MethodInvoker(delegate { Bar.Value = Value; }));
+                Gui.Invoke(new MethodInvoker(delegate { Bar.Value = Value; }));
             }
             else
             {

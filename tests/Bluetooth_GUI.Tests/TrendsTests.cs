@@ -1,0 +1,288 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using Xunit;
+
+namespace Bluetooth_GUI.Tests
+{
+    /// <summary>Helpers for the Trends tab tests: what a user does with the mouse there.</summary>
+    internal static class TrendsUser
+    {
+        /// <summary>
+        /// Starts in manufacturing mode and connects, choosing the device only once the search is
+        /// complete and Connect is shown (AppHost.Connect can click it while it is still hidden).
+        /// </summary>
+        public static AppHost Start(bool simulator)
+        {
+            AppHost app = simulator ? new AppHost("/simulator", "/manufacturing") : new AppHost("/manufacturing");
+            app.Finish(app.Click("buttonSearch"));
+            Button connect = app.Control<Button>("buttonConnect");
+            AppHost.WaitFor(() => !app.Form.BC.AreWeSeaching && app.Get(() => connect.Visible), "search complete");
+            ListView list = app.Control<ListView>("listViewFoundDevices");
+            app.Do(() => list.Items.Cast<ListViewItem>().First(i => i.Text.StartsWith(simulator ? "Local Simulator" : "C0")).Selected = true);
+            IAsyncResult click = app.Click("buttonConnect");
+            app.AnswerInput(simulator ? "1234" : "2468");
+            app.Finish(click);
+            return app;
+        }
+
+        public static void OpenTrendsTab(this AppHost app)
+        {
+            TabControl tabs = app.Control<TabControl>("tabControl1");
+            app.Do(() => tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Name == "tabTrends"));
+            System.ComponentModel.BackgroundWorker load = app.Field<System.ComponentModel.BackgroundWorker>("m_oWorker");
+            AppHost.WaitFor(() => !load.IsBusy, "trends tab loaded");
+        }
+
+        /// <summary>Raises a control's Click event on the UI thread, without waiting.</summary>
+        public static IAsyncResult ClickOn(this AppHost app, string name)
+        {
+            Control c = app.Control<Control>(name);
+            MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            return app.Form.BeginInvoke(new Action(() => onClick.Invoke(c, new object[] { EventArgs.Empty })));
+        }
+
+        public static void Edit(this AppHost app, string textBox, string value)
+        {
+            IAsyncResult click = app.ClickOn(textBox);
+            app.AnswerInput(value);
+            app.Finish(click);
+        }
+
+        /// <summary>Clicks a button on the simulator window's Trends tab (shown with the main form's).</summary>
+        public static void SimulatorButton(this AppHost app, string name)
+        {
+            InternalSimulator simulator = app.Field<InternalSimulator>("InternalSimulatorForm");
+            app.Do(() => ((Button)simulator.Controls.Find(name, true).Single()).PerformClick());
+        }
+
+        /// <summary>Types a full path into the open Mono file dialog and presses its accept button.</summary>
+        public static void AnswerFileDialog(this AppHost app, string path, string accept)
+        {
+            Form dialog = app.Dialog(f => Descendants(f).OfType<Button>().Any(b => b.Text.Replace("&", "") == accept), "file dialog");
+            app.Do(() =>
+            {
+                Descendants(dialog).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Descendants(dialog).OfType<Button>().Single(b => b.Text.Replace("&", "") == accept).PerformClick();
+            });
+        }
+
+        /// <summary>Selects a row of the saved trends and clicks the list, as a user picks a trend.</summary>
+        public static void PickTrend(this AppHost app, int row)
+        {
+            app.Do(() => app.Control<ListView>("listViewTrendsSaved").Items[row].Selected = true);
+            app.Finish(app.ClickOn("listViewTrendsSaved"));
+        }
+
+        public static string Text(this AppHost app, string textBox)
+        {
+            return app.Get(() => app.Control<TextBox>(textBox).Text);
+        }
+
+        public static string[] Rows(this AppHost app, string listView)
+        {
+            ListView list = app.Control<ListView>(listView);
+            return app.Get(() => list.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text.Trim()))).ToArray());
+        }
+
+        private static IEnumerable<Control> Descendants(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
+        }
+    }
+
+    public class TrendsTests
+    {
+        private static string TempFile(string extension)
+        {
+            return Path.Combine(Path.GetTempPath(), "trends_" + Guid.NewGuid().ToString("N") + extension);
+        }
+
+        /// <summary>Default simulated trend settings (5 s at 100 ms, hold 1 s) and no saved trends.</summary>
+        private static TrendsSettingsClass ResetSimulator(AppHost app)
+        {
+            return app.Get(() =>
+            {
+                app.Form.SimulatorItems.SavedTrends.TrendList = new List<OneSavedTrendClass>();
+                return app.Form.SimulatorItems.TrendsSettings = new TrendsSettingsClass();
+            });
+        }
+
+        [Fact]
+        public void TabLoadsSimulatorSettingsAndSavedTrends()
+        {
+            using (AppHost app = TrendsUser.Start(true))
+            {
+                ResetSimulator(app).TrendRecordTime.Value = 7;
+                app.Do(() => app.Form.SimulatorItems.SavedTrends.TrendList.Add(new OneSavedTrendClass(3, "Saved", new DateTime(2026, 5, 4, 3, 2, 1))));
+                app.OpenTrendsTab();
+                Assert.Equal("7", app.Text("textBoxTrendsTrendRecordTime"));
+                Assert.Equal(new[] { "1|Saved|5/4/2026 03:02:01" }, app.Rows("listViewTrendsSaved"));
+            }
+        }
+
+        [Fact]
+        public void SimulatorSettingsEditedThroughEditorsAndHoldTimeBoundsRecordTime()
+        {
+            using (AppHost app = TrendsUser.Start(true))
+            {
+                ResetSimulator(app);
+                app.OpenTrendsTab();
+                AppHost.WaitFor(() => app.Text("textBoxTrendsSignatureHoldTime") == "1", "settings shown");
+                app.Do(() => app.Control<ComboBox>("comboBoxRecordingType").SelectedIndex = 1);
+                Assert.True(app.Get(() => app.Control<GroupBox>("groupBoxTrendsSignature").Visible && !app.Control<GroupBox>("groupBoxTrendsTrend").Visible));
+
+                app.Edit("textBoxTrendsSignatureHoldTime", "4");
+                app.Edit("textBoxTrendsSignatureName", "Sig B");
+                TrendsSettingsClass sim = app.Get(() => app.Form.SimulatorItems.TrendsSettings);
+                Assert.Equal(4, sim.SignatureHoldTime.Value);
+                Assert.Equal("Sig B", sim.SignatureName);
+                Assert.Equal("4", app.Text("textBoxTrendsSignatureHoldTime"));
+
+                // The record time may not be shorter than the hold time.
+                IAsyncResult click = app.ClickOn("textBoxTrendsSignatureRecordTime");
+                app.AnswerInput("3");
+                Assert.StartsWith("3 was out of range", app.AnswerMessageBox("Cancel"));
+                app.Finish(click);
+                Assert.Equal(5, app.Get(() => app.Form.SimulatorItems.TrendsSettings.SignatureRecordTime.Value));
+            }
+        }
+
+        [Fact]
+        public void StandInTrendNameIsSentAndReadBackAndRecordStarts()
+        {
+            using (AppHost app = TrendsUser.Start(false))
+            {
+                app.OpenTrendsTab();
+                AppHost.WaitFor(() => app.Text("textBoxTrendsTrendSampleRate") == "10", "settings read and bounded");
+                app.Edit("textBoxTrendsTrendName", "Run A");
+                Assert.Equal("Run A", app.Text("textBoxTrendsTrendName"));
+
+                app.Form.SetAutoUpdate(false);
+                System.Threading.Thread.Sleep(1000);
+                app.Finish(app.Click("buttonTrendRecord"));
+                SavedTrendsClass saved = app.Field<DeviceStorage>("DeviceData").SavedTrends;
+                Assert.True(saved.TrendIsRecording);
+                Assert.Equal(0, saved.RecordingTrendIndex);
+            }
+        }
+
+        [Fact]
+        public void ProfileLoadsFromFileAndIsNeededToRecord()
+        {
+            string file = TempFile(".csv");
+            File.WriteAllLines(file, new[] { "Rate", "100", "0", "128", "300", "x", "255" });
+            try
+            {
+                using (AppHost app = TrendsUser.Start(false))
+                {
+                    app.OpenTrendsTab();
+                    app.Do(() => app.Control<ComboBox>("comboBoxRecordingType").SelectedIndex = 2);
+                    IAsyncResult click = app.Click("buttonProfileRecord");
+                    Assert.StartsWith("No Profile Loaded", app.AnswerMessageBox());
+                    app.Finish(click);
+
+                    click = app.Click("buttonLoadProfile");
+                    app.AnswerFileDialog(file, "Open");
+                    app.Finish(click);
+                    Assert.Equal(Path.GetFileNameWithoutExtension(file).Substring(0, 32), app.Text("textBoxProfileName"));
+                    Assert.EndsWith("\r\n100\r\n3", app.Get(() => app.Control<Label>("labelProfile2").Text));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void SelectedSimulatorSignatureIsReadWholeAndItsStepFiguresAreInTheirUnits()
+        {
+            using (AppHost app = TrendsUser.Start(true))
+            {
+                // 400 points at 100 ms; the command steps up from 10 to 90 % at 30 s.
+                TrendsSettingsClass s = ResetSimulator(app);
+                s.SignatureStartPoint.Value = 90;
+                s.SignatureEndPoint.Value = 10;
+                s.SignatureRecordTime.Value = 40;
+                s.SignatureHoldTime.Value = 20;
+                app.OpenTrendsTab();
+                app.SimulatorButton("buttonRecordTrend");
+                app.SimulatorButton("buttonRecordSignature");
+                AppHost.WaitFor(() => app.Rows("listViewTrendsSaved").Length == 2 && app.Field<List<TrendDataClass>>("TD").Count == 2, "recordings listed");
+
+                app.PickTrend(1);
+                TrendDataClass shown = app.Field<List<TrendDataClass>>("TD")[1];
+                Assert.Equal(400, shown.PointsReadToHost);
+                Assert.Equal(1, app.Field<int>("CurrentlyPaintedTrend"));
+                Assert.Equal(new[] { "Deadtime|1000|ms", "T86|5|s", "Maximum Output|90.00|%", "Minimum Output|10.00|%", "Average Speed|14.21|%/sec" }, app.Rows("listViewTrendsDataFromFirstPositionChange"));
+            }
+        }
+
+        [Fact]
+        public void ExportWritesSelectedTrendToXlsxAndCsvWithMsTimes()
+        {
+            string xlsx = TempFile(".xlsx"), csv = TempFile(".csv");
+            try
+            {
+                using (AppHost app = TrendsUser.Start(true))
+                {
+                    ResetSimulator(app);
+                    app.OpenTrendsTab();
+                    IAsyncResult click = app.Click("buttonTrendsExport");
+                    Assert.Equal("No Trend Selected", app.AnswerMessageBox());
+                    app.Finish(click);
+
+                    app.SimulatorButton("buttonRecordTrend");
+                    AppHost.WaitFor(() => app.Field<List<TrendDataClass>>("TD").Count == 1, "recording listed");
+                    app.PickTrend(0);
+                    foreach (string file in new[] { xlsx, csv })
+                    {
+                        click = app.Click("buttonTrendsExport");
+                        app.AnswerFileDialog(file, "Save");
+                        app.Finish(click);
+                    }
+                }
+                using (XLWorkbook book = new XLWorkbook(xlsx))
+                {
+                    IXLWorksheet sheet = book.Worksheet("Trend Data");
+                    Assert.Equal("Sample Rate (ms)", sheet.Cell("A4").GetString());
+                    Assert.Equal(100.0, sheet.Cell("B4").GetDouble(), 6);
+                    Assert.Equal(100.0, sheet.Cell("A9").GetDouble(), 6);
+                }
+                string[] lines = File.ReadAllLines(csv);
+                Assert.Contains("Sample Rate,100.00,ms", lines);
+                Assert.StartsWith("200.00,", lines[Array.IndexOf(lines, "Time (ms),Control Signal,Feedback,Actuator Output") + 2]);
+            }
+            finally
+            {
+                File.Delete(xlsx);
+                File.Delete(csv);
+            }
+        }
+
+        [Fact]
+        public void DeleteRemovesSelectedTrendFromSimulator()
+        {
+            using (AppHost app = TrendsUser.Start(true))
+            {
+                ResetSimulator(app);
+                app.OpenTrendsTab();
+                app.Do(() => app.Form.SimulatorItems.TrendsSettings.TrendName = "A");
+                app.SimulatorButton("buttonRecordTrend");
+                app.Do(() => app.Form.SimulatorItems.TrendsSettings.TrendName = "B");
+                app.SimulatorButton("buttonRecordTrend");
+                AppHost.WaitFor(() => app.Field<List<TrendDataClass>>("TD").Count == 2, "recordings listed");
+                app.PickTrend(1);
+
+                app.Finish(app.Click("buttonTrendsDelete"));
+                Assert.Equal(new[] { "A" }, app.Get(() => app.Form.SimulatorItems.SavedTrends.TrendList.Select(t => t.TrendName).ToArray()));
+                Assert.StartsWith("1|A|", app.Rows("listViewTrendsSaved").Single());
+            }
+        }
+    }
+}
