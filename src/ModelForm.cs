@@ -697,6 +697,7 @@ namespace Bluetooth_GUI
             this.comboBoxType.Size = new System.Drawing.Size(100, 21);
             this.comboBoxType.TabIndex = 0;
             this.comboBoxType.TextChanged += new System.EventHandler(this.comboBoxType_TextChanged);
+            this.comboBoxType.SelectedIndexChanged += new System.EventHandler(this.comboBoxType_TextChanged);
             // 
             // comboBoxThrust
             // 
@@ -729,6 +730,7 @@ namespace Bluetooth_GUI
             this.comboBoxFailSafe.Size = new System.Drawing.Size(140, 21);
             this.comboBoxFailSafe.TabIndex = 3;
             this.comboBoxFailSafe.TextChanged += new System.EventHandler(this.comboBoxFailSafe_TextChanged);
+            this.comboBoxFailSafe.SelectedIndexChanged += new System.EventHandler(this.comboBoxFailSafe_TextChanged);
             // 
             // comboBoxPowerModule
             // 
@@ -739,6 +741,7 @@ namespace Bluetooth_GUI
             this.comboBoxPowerModule.Size = new System.Drawing.Size(140, 21);
             this.comboBoxPowerModule.TabIndex = 3;
             this.comboBoxPowerModule.TextChanged += new System.EventHandler(this.comboBoxPowerModule_TextChanged);
+            this.comboBoxPowerModule.SelectedIndexChanged += new System.EventHandler(this.comboBoxPowerModule_TextChanged);
             // 
             // label1
             // 

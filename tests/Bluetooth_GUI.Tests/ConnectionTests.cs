@@ -1,10 +1,19 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using InTheHand.Net.Sockets;
 using Xunit;
+using static Bluetooth_GUI.Tests.AppHost;
 
 namespace Bluetooth_GUI.Tests
 {
     public class ConnectionTests
     {
+        private static readonly MouseEventArgs Press = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+
         [Fact]
         public void SimulatorConnectsWithKey1234()
         {
@@ -25,6 +34,297 @@ namespace Bluetooth_GUI.Tests
                 Assert.Equal(PANEL_SUB_MODE.BT_CONNECTED, app.Form.PanelSubMode);
                 Assert.Equal("C0-StandIn", app.Control<TextBox>("textBoxConnectedTo").Text);
             }
+        }
+
+        [Fact]
+        public void StartSwitchChoosesManufacturingOrUserCopyAndCloseEnds()
+        {
+            foreach (bool manufacturing in new[] { true, false })
+            {
+                BluetoothMainForm form;
+                using (AppHost app = new AppHost(manufacturing ? new[] { "/manufacturing" } : new string[0]).Loaded())
+                {
+                    form = app.Form;
+                    Assert.Equal(manufacturing, app.Get(() => form.Text.EndsWith("(Manufacturing Mode)") && form.BackColor == Color.Red));
+                    Assert.Equal(manufacturing, app.Get(() => form.Controls.Find("tabTrends", true).Any()));
+                }
+                Assert.True(form.Closing && form.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void TabsSelectTheirPanelAndAreColouredByDeviceState()
+        {
+            using (AppHost app = new AppHost("/simulator", "/manufacturing").Loaded())
+            {
+                app.Pair(true, "1234");
+                TabControl tabs = app.Control<TabControl>("tabControl1");
+                for (int i = 6; i >= 0; i--)
+                {
+                    int index = i;
+                    app.Do(() => tabs.SelectedIndex = index);
+                    Assert.Equal((PANEL)index, app.Form.Panel);
+                }
+                Func<int, int> colour = i => app.Get(() =>
+                {
+                    using (Bitmap b = new Bitmap(tabs.Width, tabs.Height))
+                    {
+                        tabs.DrawToBitmap(b, new Rectangle(Point.Empty, tabs.Size));
+                        return b.GetPixel(tabs.GetTabRect(i).Left + 4, tabs.GetTabRect(i).Top + 4).ToArgb();
+                    }
+                });
+                COLORS_CLASS c = new COLORS_CLASS();
+                DeviceStorage sim = app.Form.SimulatorItems;
+                app.Do(() => { sim.OperationalMode = OPERATIONAL_MODE.SETUP; sim.Warning = sim.Alarm = WARNING_AND_ALARM_STATUS.OK; sim.LastPSTStatus = PST_STATUS.PASS; });
+                WaitFor(() => colour(1) == c.COLOR_ERROR.ToArgb() && colour(2) == colour(0) && colour(3) == colour(0), "status tab red in setup");
+                app.Do(() => { sim.OperationalMode = OPERATIONAL_MODE.AUTO; sim.Warning = WARNING_AND_ALARM_STATUS.ACTIVE; sim.LastPSTStatus = PST_STATUS.FAIL; });
+                WaitFor(() => colour(1) == colour(0) && colour(2) == c.COLOR_WARNING.ToArgb() && colour(3) == c.COLOR_WARNING.ToArgb(), "PST and diagnostics tabs in warning colour");
+            }
+        }
+
+        [Fact]
+        public void UnitsComboShowsValuesInMetric()
+        {
+            using (AppHost app = new AppHost("/simulator").Loaded())
+            {
+                try
+                {
+                    app.Do(() => app.Form.SimulatorItems.CalAndConfig.WarningAndAlarmParameters.AccumulatorWarningPressure.Value = 2000);
+                    app.Pair(true, "1234");
+                    TabControl tabs = app.Control<TabControl>("tabControl1");
+                    ComboBox units = app.Control<ComboBox>("comboBoxUnits");
+                    Func<string> pressure = () => app.Text("textBoxDiagnosticsAccumulatorWarningPressure") + app.Text("labelDiagnosticsAccumulatorWarningPressure");
+                    app.Do(() => { units.SelectedIndex = 0; tabs.SelectedIndex = 3; });
+                    WaitFor(() => pressure() == "2000psi", "psi");
+                    app.Do(() => { tabs.SelectedIndex = 0; units.SelectedIndex = 1; });
+                    Assert.True(app.Get(() => app.Control<Label>("labelMetricNote").Visible));
+                    app.Do(() => tabs.SelectedIndex = 3);
+                    WaitFor(() => pressure() == "138bar", "bar");
+                }
+                finally
+                {
+                    BluetoothMainForm.CurrentUnitsOfMeasure = UnitsOfMeasure.Imperial;
+                }
+            }
+        }
+
+        [Fact]
+        public void PositionIsShownInPercentOrTravelUnitsAndTheChoiceIsKept()
+        {
+            Utilities.WriteRegistryKeyInt("DisplayPositionType", 0);
+            using (AppHost app = new AppHost().Loaded())
+            {
+                app.Pair(false, "2468");
+                app.Do(() => app.Control<TabControl>("tabControl1").SelectedIndex = 1);
+                WaitFor(() => app.Text("textBoxControlCommand") == 0.0.ToString("0.0") + " %", "percent");
+                app.Do(() => app.Control<RadioButton>("radioButtonPositionTravelUnits").Checked = true);
+                WaitFor(() => app.Text("textBoxControlCommand").StartsWith(0.0.ToString("0.00") + " ") && !app.Text("textBoxControlCommand").Contains("%"), "travel units");
+                Assert.Equal(1, Utilities.ReadRegistryKeyInt("DisplayPositionType"));
+            }
+            using (AppHost app = new AppHost().Loaded())
+            {
+                Assert.True(app.Get(() => app.Control<RadioButton>("radioButtonPositionTravelUnits").Checked));
+                app.Do(() => app.Control<RadioButton>("radioButtonPositionPercentage").Checked = true);
+            }
+            Assert.Equal(0, Utilities.ReadRegistryKeyInt("DisplayPositionType"));
+        }
+
+        [Fact]
+        public void WrongKeyIsRefusedAndPromptedAgainCancelStopsAndDisconnectUnpairs()
+        {
+            using (AppHost app = new AppHost("/simulator").Loaded())
+            {
+                ListView list = app.Control<ListView>("listViewFoundDevices");
+                foreach (int row in new[] { 0, 1 })
+                {
+                    app.Search();
+                    app.Do(() => list.Items[row].Selected = true);
+                    BluetoothDeviceInfo standIn = app.Get(() => (BluetoothDeviceInfo)list.Items[1].Tag);
+                    IAsyncResult click = app.Click("buttonConnect");
+                    Assert.Equal("Enter Password to Connect", app.AnswerInput("9999"));
+                    Assert.Equal("Invalid Pairing Key.  Enter Password to Connect", app.AnswerInput("1357"));
+                    Assert.Equal("Invalid Pairing Key.  Enter Password to Connect", app.AnswerInput(row == 0 ? "" : "2468", row == 1));
+                    app.Finish(click);
+                    Assert.Equal(row == 0 ? PANEL_SUB_MODE.NOT_CONNECTED : PANEL_SUB_MODE.BT_CONNECTED, app.Form.PanelSubMode);
+                    Assert.Equal(row == 1, standIn.Authenticated);
+                }
+                Assert.Equal("Disconnect", app.Text("buttonSearch"));
+                BluetoothDeviceInfo device = app.Form.BC.ConnectedDevice;
+                app.Finish(app.Click("buttonSearch"));
+                Assert.Equal("Search", app.Text("buttonSearch"));
+                Assert.Equal(PANEL_SUB_MODE.NOT_CONNECTED, app.Form.PanelSubMode);
+                Assert.False(device.Authenticated || device.Connected || app.Form.BC.AreWeConnected);
+                Assert.Single(app.Get(() => Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray()));
+            }
+        }
+
+        [Fact]
+        public void LostConnectionAsksToReconnect()
+        {
+            using (AppHost app = new AppHost("/simulator").Loaded())
+            {
+                app.Pair(true, "1234");
+                app.Do(() => ((NumericUpDown)Application.OpenForms.OfType<InternalSimulator>().Single(f => f.Parent == app.Form).Controls.Find("numericUpDownSignalStrength", true)[0]).Value = 0);
+                Assert.Equal("Connection Lost.  Reconnect?", app.AnswerMessageBox("OK"));
+                Assert.Equal("Enter Password to Connect", app.AnswerInput("1234"));
+                WaitFor(() => app.Form.PanelSubMode == PANEL_SUB_MODE.BT_CONNECTED && app.Form.SimulatorItems.SignalStrength == 4, "reconnected");
+                app.Finish(app.Click("buttonSearch"));
+                app.Pair(false, "2468");
+                app.Form.BC.btClient.Close();
+                Assert.Equal("Connection Lost.  Reconnect?", app.AnswerMessageBox("Cancel"));
+                WaitFor(() => app.Form.PanelSubMode == PANEL_SUB_MODE.NOT_CONNECTED && !app.Form.BC.AreWeConnected, "disconnected");
+            }
+        }
+
+        [Fact]
+        public void TagCommissionedDateAndClockGoToTheDeviceAndReadBack()
+        {
+            using (AppHost app = new AppHost("/simulator").Loaded())
+            {
+                app.Pair(true, "1234");
+                IAsyncResult click = app.Raise("textBoxTag", "OnClick", EventArgs.Empty);
+                app.AnswerInput("TAG-42");
+                app.Finish(click);
+                Assert.Equal("TAG-42", app.Form.SimulatorItems.Tag_ID);
+                Assert.Equal("TAG-42", app.Text("textBoxTag"));
+                DateTime date = new DateTime(2021, 3, 4), clock = new DateTime(2020, 1, 2, 10, 0, 0);
+                click = app.Raise("textBoxCommissionedDate", "OnClick", EventArgs.Empty);
+                app.AnswerInput("3/x/2021");
+                Assert.Equal("Invalid date", app.AnswerMessageBox("Retry"));
+                app.AnswerInput(date.ToString("d"));
+                app.Finish(click);
+                Assert.Equal(date, app.Form.SimulatorItems.Commission_Date);
+                Assert.Equal(date.ToString("M/d/yyyy"), app.Text("textBoxCommissionedDate"));
+                click = app.Raise("textBoxDeviceClock", "OnClick", EventArgs.Empty);
+                app.AnswerInput(clock.ToString());
+                app.Finish(click);
+                WaitFor(() => app.Text("textBoxDeviceClock").StartsWith(clock.ToString("M/d/yyy HH:mm")), "device clock");
+            }
+        }
+
+        [Fact]
+        public void ModelFormComposesTheModelAndSendsItToTheDevice()
+        {
+            Utilities.WriteRegistryKeyBool("DebugLogMode", false);
+            using (AppHost app = new AppHost().Loaded())
+            {
+                app.Pair(false, "2468");
+                app.Form.DebugLog.LogLevel = LOG_LEVEL.LEVEL_2;
+                IAsyncResult click = app.Raise("textBoxModel", "OnClick", EventArgs.Empty);
+                Form model = app.Dialog(f => f is ModelForm, "model form");
+                Func<string, Control> find = name => model.Controls.Find(name, true)[0];
+                string[] picks = { "X3L", "2000", "12", "C: Single C", "P: None - Lock in Place" };
+                string[] boxes = { "Type", "Thrust", "Stroke", "PowerModule", "FailSafe" };
+                app.Do(() => { for (int i = 0; i < 5; i++) ((ComboBox)find("comboBox" + boxes[i])).SelectedItem = picks[i]; });
+                Assert.Equal("X3L2000-12-C-P", app.Get(() => find("labelModelNumber").Text));
+                app.Do(() => ((Button)find("buttonOk")).PerformClick());
+                app.Finish(click);
+                Assert.Contains(app.Form.DebugLog.DebugLogQueue, line => line.StartsWith("Set Model ID:") && line.EndsWith("X3L2000-12-C-P   Response: X3L2000-12-C-P"));
+            }
+        }
+
+        [Fact]
+        public void SearchListsOtherDevicesOnlyAfterTheLogoHoldAndHoldingConnectedToRenames()
+        {
+            Utilities.WriteRegistryKeyBool("ShowAllActuatorSearchResults", false);
+            using (AppHost app = new AppHost("/simulator").Loaded())
+            {
+                Assert.Equal(new[] { "Local Simulator.  Key = 1234", "C0-StandIn" }, app.Pair(true, "1234"));
+                app.Raise("textBoxConnectedTo", "OnMouseDown", Press);
+                Assert.Equal("Enter Bluetooth Name", app.AnswerInput("Pump7"));
+                WaitFor(() => app.Text("textBoxConnectedTo") == "Pump7" && app.Form.SimulatorItems.Friendly_Name == "Pump7", "new name");
+                app.Raise("pictureBox2", "OnMouseDown", Press);
+                Form cycle = app.Dialog(f => f is TestCycleReset, "test cycle window");
+                app.Raise("pictureBox2", "OnMouseLeave", EventArgs.Empty);
+                Assert.True(app.Form.DebugSettings.ShowAllActuatorSearchResults);
+                app.Do(() => ((Button)cycle.Controls.Find("buttonClose", true)[0]).PerformClick());
+                Assert.False(app.Get(() => cycle.Visible));
+                app.Finish(app.Click("buttonSearch"));
+                Assert.Equal(new[] { "Local Simulator.  Key = 1234", "C0-StandIn", "Other Device" }, app.Search());
+            }
+        }
+
+        [Fact]
+        public void DebugLogIsWrittenOnlyWhenTheRegistrySwitchesItOn()
+        {
+            string cwd = Directory.GetCurrentDirectory();
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "log" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                Directory.SetCurrentDirectory(dir);
+                Utilities.WriteRegistryKeyBool("DebugLogDebugging", false);
+                Utilities.WriteRegistryKeyInt("MaxDebugLogSize", 1000000);
+                Utilities.WriteRegistryKeyInt("DebugLogLevel", 1);
+                Utilities.WriteRegistryKeyBool("DebugLogMode", true);
+                using (AppHost app = new AppHost().Loaded())
+                {
+                    Assert.StartsWith("HostLog_" + Environment.MachineName + "_", app.Form.DebugLog.FileName1);
+                    string file = Path.Combine(dir, app.Form.DebugLog.FileName1);
+                    app.Pair(false, "2468");
+                    WaitFor(() => File.Exists(file) && File.ReadAllText(file).Contains("Connected to: C0-StandIn"), "log lines");
+                    string log = File.ReadAllText(file);
+                    Assert.Contains("Debug Log Level:   LEVEL_1", log);
+                    Assert.Contains("GUI Version:        " + app.Form.VersionString, log);
+                    Assert.Contains("Request Model ID", log);
+                    Assert.DoesNotContain("Model ID:".PadRight(30), log);
+                }
+                Utilities.WriteRegistryKeyBool("DebugLogMode", false);
+                using (AppHost app = new AppHost().Loaded())
+                    app.Search();
+                Assert.Single(Directory.GetFiles(dir));
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
+                Utilities.WriteRegistryKeyBool("DebugLogMode", false);
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+
+    static class ConnectionSteps
+    {
+        /// <summary>Waits for the end of Form1_Load: under Mono the form shows before its Load has run.</summary>
+        public static AppHost Loaded(this AppHost app)
+        {
+            WaitFor(() => app.Field<int>("MinPanelWidth") > 0, "end of load");
+            return app;
+        }
+
+        /// <summary>
+        /// Searches; returns the rows once the search-complete handler has ended (it shows Connect last).
+        /// AreWeSeaching clears before it, and its DoEvents would run a next step nested inside it.
+        /// </summary>
+        public static string[] Search(this AppHost app)
+        {
+            app.Finish(app.Click("buttonSearch"));
+            WaitFor(() => !app.Form.BC.AreWeSeaching && app.Get(() => app.Control<Button>("buttonConnect").Visible), "search end");
+            return app.Get(() => app.Control<ListView>("listViewFoundDevices").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+        }
+
+        /// <summary>AppHost.Connect after a Search that has fully ended; returns the rows listed.</summary>
+        public static string[] Pair(this AppHost app, bool simulator, string key)
+        {
+            string[] rows = app.Search();
+            int row = Array.FindIndex(rows, r => r.StartsWith(simulator ? "Local Simulator" : "C0"));
+            app.Do(() => app.Control<ListView>("listViewFoundDevices").Items[row].Selected = true);
+            IAsyncResult click = app.Click("buttonConnect");
+            app.AnswerInput(key);
+            app.Finish(click);
+            return rows;
+        }
+
+        /// <summary>Raises a control's own event (OnClick, OnMouseDown...) without waiting, as a dialog may follow.</summary>
+        public static IAsyncResult Raise(this AppHost app, string control, string on, EventArgs e)
+        {
+            Control c = app.Get(() => app.Form.Controls.Find(control, true).Single());
+            MethodInfo raise = typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic);
+            return app.Form.BeginInvoke(new Action(() => raise.Invoke(c, new object[] { e })));
+        }
+
+        public static string Text(this AppHost app, string control)
+        {
+            return app.Get(() => app.Control<Control>(control).Text);
         }
     }
 }
