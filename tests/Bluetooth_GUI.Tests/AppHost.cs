@@ -90,6 +90,11 @@ namespace Bluetooth_GUI.Tests
             return found;
         }
 
+        public string Text(string name)
+        {
+            return Get(() => Control<Control>(name).Text);
+        }
+
         /// <summary>Starts a click on the UI thread without waiting, as a modal dialog may follow.</summary>
         public IAsyncResult Click(string name)
         {
@@ -142,7 +147,8 @@ namespace Bluetooth_GUI.Tests
             ListView list = Control<ListView>("listViewFoundDevices");
             string name = simulator ? "Local Simulator" : "C0";
             WaitFor(() => Get(() => list.Items.Cast<ListViewItem>().Any(i => i.Text.StartsWith(name))), "device in list");
-            WaitFor(() => !Form.BC.AreWeSeaching && Form.PanelSubMode == PANEL_SUB_MODE.NOT_CONNECTED, "search end");
+            Button connect = Control<Button>("buttonConnect");
+            WaitFor(() => !Form.BC.AreWeSeaching && Form.PanelSubMode == PANEL_SUB_MODE.NOT_CONNECTED && connect.Visible, "search end");
             WaitFor(() => Get(() => (list.Items.Cast<ListViewItem>().First(i => i.Text.StartsWith(name)).Selected = true) && list.SelectedItems.Count == 1), "selected device");
             IAsyncResult click = Click("buttonConnect");
             AnswerInput(key);

@@ -321,10 +321,5 @@ namespace Bluetooth_GUI.Tests
             MethodInfo raise = typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic);
             return app.Form.BeginInvoke(new Action(() => raise.Invoke(c, new object[] { e })));
         }
-
-        public static string Text(this AppHost app, string control)
-        {
-            return app.Get(() => app.Control<Control>(control).Text);
-        }
     }
 }

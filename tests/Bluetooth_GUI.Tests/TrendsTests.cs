@@ -78,11 +78,6 @@ namespace Bluetooth_GUI.Tests
             app.Finish(app.ClickOn("listViewTrendsSaved"));
         }
 
-        public static string Text(this AppHost app, string textBox)
-        {
-            return app.Get(() => app.Control<TextBox>(textBox).Text);
-        }
-
         public static string[] Rows(this AppHost app, string listView)
         {
             ListView list = app.Control<ListView>(listView);
