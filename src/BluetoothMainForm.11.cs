@@ -266,9 +266,10 @@ namespace Bluetooth_GUI
                  SystemConfigurationFileWrapper.SystemConfigurationFile.SystemConfigurationOptions.ToString();
             DebugLog.WriteToDebugLog(LOG_LEVEL.LEVEL_2, Debug);
             //Will stay open and not be able to change
-            System.IO.FileStream FileStream = new System.IO.FileStream(filename, System.IO.FileMode.Create);
+            System.IO.FileStream FileStream;
             try
             {
+                FileStream = new System.IO.FileStream(filename, System.IO.FileMode.Create);
                 Serializer = new XmlSerializer(typeof(SystemConfigurationFileWrapperClass));
                 // Serializing into memory first means the file receives the XML and the trailing
                 // line break in a single WriteTo.
@@ -316,10 +317,9 @@ namespace Bluetooth_GUI
         /// <returns>NO_ERROR</returns>
        public ErrorCodes WriteConfigurationToExcel(string filename, DeviceStorage DeviceData)
         {
-           // GetFileNameWithoutExtension drops the directory as well as the extension, so the
-           // spreadsheet name is relative and lands in the process's current directory. For
-           // example, "C:\Cfg\Unit7.cfg" gives "Unit7.xlsx".
-           string xlsxfilename = System.IO.Path.GetFileNameWithoutExtension(filename) + ".xlsx";
+           // The spreadsheet goes beside the .cfg file under the same name. For example,
+           // "C:\Cfg\Unit7.cfg" gives "C:\Cfg\Unit7.xlsx".
+           string xlsxfilename = System.IO.Path.ChangeExtension(filename, ".xlsx");
            //Use FastExcelExport
            ExcelExport.ExportCalAndConfigDataToExcel(DeviceData, DebugLog, xlsxfilename,VersionString);
 

@@ -848,7 +848,7 @@ namespace Bluetooth_GUI
             p = 0;
             OtherDataHasChanged = BitConverter.ToBoolean(MessageIn.Data, p);
             p += sizeof(UInt32);
-            Utilities.ReadConfigurationParametersFromMessage(ref MessageIn, ref DeviceData,ref p,DebugLog);
+            ret = Utilities.ReadConfigurationSpeedDrivesRelays(ref MessageIn, ref DeviceData,ref p,DebugLog);
             if (ret != ErrorCodes.NO_ERROR)
             {
                 return ret;

@@ -45,7 +45,7 @@ namespace Bluetooth_GUI
                 DeviceData.CalAndConfig.ConfigDrives.SurgeOffPoint.Value.SetRawVal(BitConverter.ToUInt16(MessageIn.Data, p));		    // 028
                 p += 2;
 
-                DeviceData.CalAndConfig.ConfigDrives.RechargePressure.Value = BitConverter.ToUInt16(MessageIn.Data, p);			    // 029
+                DeviceData.CalAndConfig.ConfigDrives.RechargePressure.Value = BitConverter.ToUInt16(MessageIn.Data, p) * 10;			    // 029
                 p += 2;
 
                 // The cast keeps any number, including one the enum does not define, and no range

@@ -507,7 +507,7 @@ namespace Bluetooth_GUI
 
                 DeviceData.CalAndConfig.MinimumModulating = ToEnum<ON_OFF_TYPE>((int)System.BitConverter.ToUInt16(MessageIn.Data, p));
                 p = p + 2;
-                DeviceData.CalAndConfig.MinimumModulatingValue.Value.SetRawVal(System.BitConverter.ToUInt16(MessageIn.Data, p));
+                DeviceData.CalAndConfig.MinimumModulatingValue.Value.SetDouble(((double)System.BitConverter.ToUInt16(MessageIn.Data, p)) / 10);
                 p = p + 2;
 
                 // Reserved
@@ -590,7 +590,7 @@ namespace Bluetooth_GUI
 
                 // GetBytes of an int yields four bytes and only the first two are copied, which on
                 // little-endian is the low half. Values above 65535 lose their upper bits.
-                int integer_copy = DeviceData.CalAndConfig.LossOfControlValue.Value.RawVal;
+                int integer_copy = DeviceData.CalAndConfig.LossOfControlValue.Value.RawVal / 10;
                 Array.Copy(BitConverter.GetBytes(integer_copy), 0, MessageOut.Data, p, 2);
                 p = p + 2;
 
