@@ -646,6 +646,9 @@ namespace Bluetooth_GUI
                     default:
                         break;
                 }
+                // The simulator takes the change through SimulatorItems, as the numeric editor hands it on.
+                if (UsingInternalSimulator)
+                    SimulatorItems.PSTSettings = DeviceData.PSTSettings.GetCopy();
             }
         }
 
@@ -657,6 +660,8 @@ namespace Bluetooth_GUI
                 // The selected index is stored as the raw increment value before it is sent.
                 DeviceData.PSTSettings.IncrementValue.Value.SetRawVal(comboIncrement.SelectedIndex);
                 CP.SetPSTSettings(ref DeviceData, (int)PSTSetPointIndex.PST_INCREMENT, ref BluetoothStackOrAlarmError);
+                if (UsingInternalSimulator)
+                    SimulatorItems.PSTSettings = DeviceData.PSTSettings.GetCopy();
             }
         }
 
@@ -707,6 +712,8 @@ namespace Bluetooth_GUI
                     default:
                         break;
                 }
+                if (UsingInternalSimulator)
+                    SimulatorItems.PSTSettings = DeviceData.PSTSettings.GetCopy();
             }
 
         }

@@ -862,6 +862,8 @@ namespace Bluetooth_GUI
         {
             // The simulator always starts with a signal strength of 4.
             SimulatorItems.SignalStrength = 4;
+            // The simulated device always answers, so the copies taken from SimulatorItems carry status data.
+            SimulatorItems.HaveStatusData = true;
 
             if (InternalSimulatorForm == null)
                 InternalSimulatorForm = new InternalSimulator(this);

@@ -843,6 +843,8 @@ namespace Bluetooth_GUI
                 // In the simulator the device data is taken from SimulatorItems instead of being
                 // read from the device.
                 DeviceData = SimulatorItems.GetCopy();
+                // The PST tags held the replaced object, so they are refilled too.
+                InitPSTTexBoxTags();
             }
             else
             {

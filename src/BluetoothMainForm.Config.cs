@@ -60,6 +60,9 @@ namespace Bluetooth_GUI {
                         // The popup opens 150 px left of and 50 px below the box's screen position
                         // and is prefilled with the current value.
                         UserOption = GetUserInput(myCaption, myMessage, CT.IntegerData.ValueImpOrMetric.ToString(CT.IntegerData.FormatString), ref userInput, tempPoint.X - 150, tempPoint.Y + 50, false);
+                        // A read that replaced DeviceData while the popup was open refilled the
+                        // tag, so the value goes into the one in use now.
+                        CT = (ControlTagClass)((TextBox)sender).Tag;
                         if (UserOption == DialogResult.OK) {
                             if (userInput.IsInteger()) {
                                 userInputInt = Convert.ToInt32(userInput);
@@ -125,6 +128,7 @@ namespace Bluetooth_GUI {
                         // This overload also fills Reps, which is used in the out-of-range test
                         // below.
                         UserOption = GetUserInput(myCaption, myMessage, CT.DoubleData.ValueImpOrMetric.ToString(CT.DoubleData.FormatString), ref userInput, tempPoint.X - 150, tempPoint.Y + 50, ref Reps, false, 0);
+                        CT = (ControlTagClass)((TextBox)sender).Tag;
                         if (UserOption == DialogResult.OK) {
                             // Text that is not a double gets no message, so the loop simply shows
                             // the popup again.

@@ -670,7 +670,13 @@ namespace Bluetooth_GUI
     }
 
     /// <summary>
-    /// The changed-item numbers that SetPSTSettings sends, as used by the PST panel's boxes.
+    /// The changed-item numbers that SetPSTSettings sends, as used by the PST panel's boxes. As in
+    /// the calibration, speed/drive/relay and warning/alarm packets, the number is the item's word
+    /// in the settings block (0 = slot 165, the trigger; 4 = slot 169, the increment); the boxes'
+    /// Time 7 to MaxTarget 10 count the two unused words 166 and 167. The auto schedule shares the
+    /// trigger's 0, as a dependent value shares its selector's number in the configuration
+    /// parameters (loss of control with failsafe). Signal deviation keeps its box's 5, though its
+    /// word by that rule is 6 (slot 171); nothing in the program shows which one the device reads.
     /// </summary>
     public enum PSTSetPointIndex
     {

@@ -501,6 +501,7 @@ namespace Bluetooth_GUI
             LowLimit = lowLimit;
             HighLimit = highLimit;
             StepSize = stepSize;
+            StepSizeMetric = stepSize;
             FormatString = formatString;
             Units = units;
             UnitsMetric = units;

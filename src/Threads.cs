@@ -65,7 +65,8 @@ namespace Bluetooth_GUI
                 // instead.
                 if (AutoUpdtate == false)
                 {
-                    if (ParentControl.AreWeConnected())
+                    // Not with the simulator: its read replaces DeviceData under an open edit.
+                    if (ParentControl.AreWeConnected() && !ParentControl.UsingInternalSimulator)
                         Result = ParentControl.ReadActuatorStatus();
                 }
                 if (AutoUpdtate)
