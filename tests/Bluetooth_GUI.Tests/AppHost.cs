@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -43,9 +45,10 @@ namespace Bluetooth_GUI.Tests
             }
             Starts.Add(args);
             WaitFor(() => (Form = Application.OpenForms.OfType<BluetoothMainForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible)) != null, "main form");
-            // Form1_Load pumps messages; nothing is sent to the form until it has ended.
-            FieldInfo Sized = typeof(BluetoothMainForm).GetField("MinPanelWidth", BindingFlags.Instance | BindingFlags.NonPublic);
-            WaitFor(() => (int)Sized.GetValue(Form) != 0, "end of load");
+            // Under Mono the form shows before Form1_Load has run; Mono's Form.IsLoaded is set once
+            // OnLoad has returned.
+            PropertyInfo loaded = typeof(Form).GetProperty("IsLoaded", BindingFlags.Instance | BindingFlags.NonPublic);
+            WaitFor(() => Get(() => (bool)loaded.GetValue(Form)), "end of load");
             Thread.Sleep(300);
         }
 
@@ -102,6 +105,22 @@ namespace Bluetooth_GUI.Tests
             return Form.BeginInvoke(new Action(b.PerformClick));
         }
 
+        /// <summary>
+        /// Raises a control's own event (OnClick, OnMouseDown, OnSelectionChangeCommitted...) on the
+        /// UI thread without waiting, as a dialog may follow; a combo box is first set to select.
+        /// </summary>
+        public IAsyncResult Raise(string control, string method = "OnClick", EventArgs e = null, int select = -1)
+        {
+            Control c = Control<Control>(control);
+            MethodInfo raise = c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic);
+            return Form.BeginInvoke(new Action(() =>
+            {
+                if (select >= 0)
+                    ((ComboBox)c).SelectedIndex = select;
+                raise.Invoke(c, new object[] { e ?? EventArgs.Empty });
+            }));
+        }
+
         public void Finish(IAsyncResult click)
         {
             Assert.True(click.AsyncWaitHandle.WaitOne(30000), "click handler did not return");
@@ -127,6 +146,15 @@ namespace Bluetooth_GUI.Tests
             });
         }
 
+        /// <summary>Clicks a button and answers the message box it shows; returns the box's text.</summary>
+        public string Confirm(string button, string answer = "OK")
+        {
+            IAsyncResult click = Click(button);
+            string text = AnswerMessageBox(answer);
+            Finish(click);
+            return text;
+        }
+
         /// <summary>Types into the next InputBox and presses OK (or Cancel).</summary>
         public string AnswerInput(string value, bool ok = true)
         {
@@ -140,19 +168,87 @@ namespace Bluetooth_GUI.Tests
             });
         }
 
-        /// <summary>Searches and connects to the simulator (key 1234) or the stand-in actuator.</summary>
-        public void Connect(bool simulator, string key)
+        /// <summary>Edits a text box as a user does: clicks it, types into the input box, OK.</summary>
+        public void Edit(string box, string value)
+        {
+            IAsyncResult click = Raise(box);
+            AnswerInput(value);
+            Finish(click);
+        }
+
+        /// <summary>
+        /// Answers Mono's managed file dialog: goes to the file's folder, types the full path and
+        /// presses Save or Open without waiting, as an overwrite prompt or another box may follow.
+        /// </summary>
+        public void AnswerFileDialog(string path)
+        {
+            Form dialog = Dialog(f => f.GetType().Name == "DialogForm", "file dialog");
+            Button accept = Get(() =>
+            {
+                // The dialog opens in the last folder used, or the Desktop when that is gone; Mono
+                // refuses every name while the folder it shows does not exist.
+                Control view = dialog.Controls.Cast<Control>().Single(c => c.GetType().Name == "MWFFileView");
+                view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, Path.GetDirectoryName(path) });
+                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                return dialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open");
+            });
+            Form.BeginInvoke(new Action(accept.PerformClick));
+        }
+
+        /// <summary>Clicks a button, answers the file dialog it opens with the path and waits for the click.</summary>
+        public void ChooseFile(string button, string path)
+        {
+            IAsyncResult click = Click(button);
+            AnswerFileDialog(path);
+            Finish(click);
+        }
+
+        public void Tab(PANEL panel)
+        {
+            TabControl tabs = Control<TabControl>("tabControl1");
+            Do(() => tabs.SelectedIndex = (int)panel);
+        }
+
+        /// <summary>A list view's rows, each row's trimmed columns joined by '|'.</summary>
+        public string[] Rows(string listView)
+        {
+            ListView list = Control<ListView>(listView);
+            return Get(() => list.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text.Trim()))).ToArray());
+        }
+
+        /// <summary>
+        /// Searches; returns the rows once the search-complete handler has ended (it shows Connect
+        /// and sets PanelSubMode at its end). AreWeSeaching clears before it, and its DoEvents
+        /// would run a next step nested inside it.
+        /// </summary>
+        public string[] Search()
         {
             Finish(Click("buttonSearch"));
-            ListView list = Control<ListView>("listViewFoundDevices");
-            string name = simulator ? "Local Simulator" : "C0";
-            WaitFor(() => Get(() => list.Items.Cast<ListViewItem>().Any(i => i.Text.StartsWith(name))), "device in list");
             Button connect = Control<Button>("buttonConnect");
             WaitFor(() => !Form.BC.AreWeSeaching && Form.PanelSubMode == PANEL_SUB_MODE.NOT_CONNECTED && connect.Visible, "search end");
+            return Rows("listViewFoundDevices");
+        }
+
+        /// <summary>
+        /// Searches and connects to the simulator or the stand-in actuator with the key (by default
+        /// 1234 or the stand-in's passkey 2468); returns the rows the search listed.
+        /// </summary>
+        public string[] Connect(bool simulator, string key = null)
+        {
+            string[] rows = Search();
+            ListView list = Control<ListView>("listViewFoundDevices");
+            string name = simulator ? "Local Simulator" : "C0";
             WaitFor(() => Get(() => (list.Items.Cast<ListViewItem>().First(i => i.Text.StartsWith(name)).Selected = true) && list.SelectedItems.Count == 1), "selected device");
             IAsyncResult click = Click("buttonConnect");
-            AnswerInput(key);
+            AnswerInput(key ?? (simulator ? "1234" : "2468"));
             Finish(click);
+            return rows;
+        }
+
+        /// <summary>Puts a spy (a LinkSpy by default) between the program and its link to the device.</summary>
+        public LinkSpy Spy(Func<Stream, LinkSpy> make = null)
+        {
+            return Get(() => (LinkSpy)(Form.BC.peerStream = (make ?? (s => new LinkSpy(s)))(Form.BC.peerStream)));
         }
 
         public void Dispose()
@@ -166,5 +262,46 @@ namespace Bluetooth_GUI.Tests
             }
             Ended.WaitOne(10000);
         }
+    }
+
+    /// <summary>Passes the link to the device through, keeping each packet written, decrypted.</summary>
+    public class LinkSpy : Stream
+    {
+        private readonly Stream Inner;
+        private readonly List<Message> Packets = new List<Message>();
+
+        public LinkSpy(Stream inner)
+        {
+            Inner = inner;
+        }
+
+        public Message[] Sent(COMMAND_IDS id)
+        {
+            lock (Packets)
+                return Packets.Where(m => m.CommandID == (ushort)id).ToArray();
+        }
+
+        public override void Write(byte[] buffer, int offset, int count)
+        {
+            byte[] p = new byte[count];
+            Array.Copy(buffer, offset, p, 0, count);
+            Utilities.DecryptByteArray(ref p, null);
+            lock (Packets)
+                Packets.Add(Utilities.GetMessageHeaderFromBytes(p));
+            Inner.Write(buffer, offset, count);
+        }
+
+        public override int Read(byte[] buffer, int offset, int count) => Inner.Read(buffer, offset, count);
+        public override bool CanRead => Inner.CanRead;
+        public override bool CanWrite => Inner.CanWrite;
+        public override bool CanSeek => false;
+        public override bool CanTimeout => true;
+        public override int ReadTimeout { get => Inner.ReadTimeout; set => Inner.ReadTimeout = value; }
+        public override long Length => 0;
+        public override long Position { get; set; }
+        public override void Flush() { }
+        public override long Seek(long offset, SeekOrigin origin) => 0;
+        public override void SetLength(long value) { }
+        protected override void Dispose(bool disposing) => Inner.Dispose();
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Xunit;
@@ -11,41 +10,9 @@ namespace Bluetooth_GUI.Tests
     /// <summary>Calibration and configuration tabs, save and load of configuration files.</summary>
     public class CalConfigTests
     {
-        // Helpers of this file only: click a text box (Control.OnClick, as a mouse click raises it),
-        // pick a tab, read the main form's DeviceData, drive Mono's managed file dialog.
-        static IAsyncResult ClickBox(AppHost app, string name, bool enabled = true)
+        static void AssertEnabled(AppHost app, string name)
         {
-            Control c = app.Control<Control>(name);
-            Assert.True(app.Get(() => c.Enabled) || !enabled, name + " disabled");
-            MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            return app.Form.BeginInvoke(new Action(() => click.Invoke(c, new object[] { EventArgs.Empty })));
-        }
-
-        static void Edit(AppHost app, string box, string value, bool enabled = true)
-        {
-            IAsyncResult click = ClickBox(app, box, enabled);
-            app.AnswerInput(value);
-            app.Finish(click);
-        }
-
-        /// <summary>As AppHost.Connect, but clicks Connect only once the search has shown it.</summary>
-        static void Connect(AppHost app, bool simulator, string key)
-        {
-            app.Finish(app.Click("buttonSearch"));
-            ListView list = app.Control<ListView>("listViewFoundDevices");
-            Button connect = app.Control<Button>("buttonConnect");
-            string name = simulator ? "Local Simulator" : "C0";
-            AppHost.WaitFor(() => !app.Form.BC.AreWeSeaching && app.Get(() => connect.Visible && list.Items.Cast<ListViewItem>().Any(i => i.Text.StartsWith(name))), "device listed");
-            app.Do(() => list.Items.Cast<ListViewItem>().First(i => i.Text.StartsWith(name)).Selected = true);
-            IAsyncResult click = app.Click("buttonConnect");
-            app.AnswerInput(key);
-            app.Finish(click);
-        }
-
-        static void Tab(AppHost app, string name)
-        {
-            TabControl tabs = app.Control<TabControl>("tabControl1");
-            app.Do(() => tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => t.Name == name));
+            Assert.True(app.Get(() => app.Control<Control>(name).Enabled), name + " disabled");
         }
 
         static DeviceStorage Data(AppHost app)
@@ -53,16 +20,14 @@ namespace Bluetooth_GUI.Tests
             return app.Field<DeviceStorage>("DeviceData");
         }
 
-        /// <summary>Types a full path into the open file dialog's name box and presses Save/Open.</summary>
-        static void FileDialog(AppHost app, string path)
+        /// <summary>Loads a .cfg file with the Load button; returns what the loader listed.</summary>
+        static string Load(AppHost app, string cfg)
         {
-            Form dialog = app.Dialog(f => f.GetType().Name == "DialogForm", "file dialog");
-            Button accept = app.Get(() =>
-            {
-                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                return dialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open");
-            });
-            app.Form.BeginInvoke(new Action(accept.PerformClick));
+            app.ChooseFile("buttonLoadSavedConfiguration", cfg);
+            Form load = app.Dialog(f => f is LoadConfigurationForm, "load form");
+            string text = app.Get(() => load.Controls.Find("textBoxLoad", true).Single().Text);
+            app.Do(load.Close);
+            return text;
         }
 
         /// <summary>
@@ -83,10 +48,10 @@ namespace Bluetooth_GUI.Tests
         }
 
         /// <summary>Simulator with every configuration option set, in SETUP, connected, on a tab.</summary>
-        static AppHost SimulatorInSetup(string tab)
+        static AppHost SimulatorInSetup(PANEL tab)
         {
             AppHost app = new AppHost("/simulator", "/manufacturing");
-            Connect(app, true, "1234");
+            app.Connect(true, "1234");
             app.Do(() =>
             {
                 DeviceStorage s = app.Form.SimulatorItems = new DeviceStorage { SignalStrength = 4 };
@@ -100,10 +65,10 @@ namespace Bluetooth_GUI.Tests
                 c.ConfigSpeed.MaxUpSpeed.Value = 50;
                 s.OperationalMode = OPERATIONAL_MODE.AUTO;
             });
-            Tab(app, "tabCalibration");
+            app.Tab(PANEL.CALIBRATION_PANEL);
             AppHost.WaitFor(() => Data(app).OperationalMode == OPERATIONAL_MODE.AUTO && Data(app).CalAndConfig.ControlSignal == CONTROL_SIGNAL_TYPE.ANALOG, "AUTO read");
             app.Do(() => app.Form.SimulatorItems.OperationalMode = OPERATIONAL_MODE.SETUP);
-            Tab(app, tab);
+            app.Tab(tab);
             AppHost.WaitFor(() => app.Get(() => app.Control<Control>("comboBoxPositionTransmitter").Enabled), "SETUP");
             return app;
         }
@@ -111,13 +76,15 @@ namespace Bluetooth_GUI.Tests
         [Fact]
         public void CalibrationSetsCSLowTransmitterHighDirectionAndStrokeLimitInSimulator()
         {
-            using (AppHost app = SimulatorInSetup("tabCalibration"))
+            using (AppHost app = SimulatorInSetup(PANEL.CALIBRATION_PANEL))
             {
                 AppHost.WaitFor(() => app.Get(() => app.Control<TextBox>("textBoxAnalogInputSignalLow").Enabled), "CS boxes enabled");
-                IAsyncResult click = ClickBox(app, "textBoxAnalogInputSignalLow");
+                AssertEnabled(app, "textBoxAnalogInputSignalLow");
+                IAsyncResult click = app.Raise("textBoxAnalogInputSignalLow");
                 Assert.Equal("Calibrate Signal Low to Current CS Input?", app.AnswerMessageBox("Yes"));
                 app.Finish(click);
-                Edit(app, "textBoxPositionTransmitterHigh", "64000");
+                AssertEnabled(app, "textBoxPositionTransmitterHigh");
+                app.Edit("textBoxPositionTransmitterHigh", "64000");
                 app.Do(() => app.Control<ComboBox>("comboBoxPositionTransmitter").SelectedIndex = 1);
 
                 CalAndConfigClass sim = app.Form.SimulatorItems.CalAndConfig;
@@ -127,7 +94,8 @@ namespace Bluetooth_GUI.Tests
                 AppHost.WaitFor(() => app.Get(() => app.Control<TextBox>("textBoxAnalogInputSignalLow").Text) == "12.34", "CS low shown");
 
                 // Stroke limits: a limit box blinks with the round buttons enabled until Save.
-                app.Finish(ClickBox(app, "textBoxPrimaryPositionLow"));
+                AssertEnabled(app, "textBoxPrimaryPositionLow");
+                app.Finish(app.Raise("textBoxPrimaryPositionLow"));
                 Assert.Equal("textBoxPrimaryPositionLow", app.Get(() => app.Field<TextBox>("BlinkingTextBox1")?.Name));
                 Assert.True(app.Get(() => app.Control<Button>("roundButtonStrokeUp").Enabled));
                 app.Finish(app.Click("roundButtonStrokeEnter"));
@@ -138,11 +106,12 @@ namespace Bluetooth_GUI.Tests
         [Fact]
         public void ConfigurationOptionAndNumberReachSimulator()
         {
-            using (AppHost app = SimulatorInSetup("tabConfiguration"))
+            using (AppHost app = SimulatorInSetup(PANEL.CONFIGURATION_PANEL))
             {
                 AppHost.WaitFor(() => app.Get(() => app.Control<ComboBox>("comboBoxConfigPowerUpMode").Enabled && app.Control<ComboBox>("comboBoxFailsafe").SelectedIndex == 0), "options shown");
                 app.Do(() => app.Control<ComboBox>("comboBoxConfigPowerUpMode").SelectedIndex = 1);
-                Edit(app, "textBoxMaxHighSpeed", "80");
+                AssertEnabled(app, "textBoxMaxHighSpeed");
+                app.Edit("textBoxMaxHighSpeed", "80");
                 Assert.Equal(POWER_UP_TYPE.LOCAL, app.Form.SimulatorItems.CalAndConfig.PowerUpMode);
                 Assert.Equal(80, app.Form.SimulatorItems.CalAndConfig.ConfigSpeed.MaxUpSpeed.Value);
             }
@@ -153,12 +122,10 @@ namespace Bluetooth_GUI.Tests
         {
             string dir = EmptyDir("save");
             string cfg = Path.Combine(dir, "unit.cfg");
-            using (AppHost app = SimulatorInSetup("tabConfiguration"))
+            using (AppHost app = SimulatorInSetup(PANEL.CONFIGURATION_PANEL))
             {
                 app.Do(() => app.Form.SimulatorItems.CalAndConfig.ConfigSpeed.MaxUpSpeed.Value = 77);
-                IAsyncResult click = app.Click("buttonSaveConfigurationToFile");
-                FileDialog(app, cfg);
-                app.Finish(click);
+                app.ChooseFile("buttonSaveConfigurationToFile", cfg);
 
                 SystemConfigurationFileWrapperClass file = null;
                 string error = "";
@@ -172,14 +139,9 @@ namespace Bluetooth_GUI.Tests
                 }
 
                 app.Do(() => app.Form.SimulatorItems.CalAndConfig.ConfigSpeed.MaxUpSpeed.Value = 60);
-                click = app.Click("buttonLoadSavedConfiguration");
-                FileDialog(app, cfg);
-                app.Finish(click);
-                Form load = app.Dialog(f => f is LoadConfigurationForm, "load form");
-                string text = app.Get(() => load.Controls.Find("textBoxLoad", true).Single().Text);
+                string text = Load(app, cfg);
                 Assert.Contains("Setting Max Up Speed from 60 to 77", text);
                 Assert.Contains("1 Settings Updated", text);
-                app.Do(load.Close);
             }
         }
 
@@ -188,18 +150,16 @@ namespace Bluetooth_GUI.Tests
         {
             string dir = EmptyDir("load");
             string cfg = Path.Combine(dir, "unit.cfg");
-            using (AppHost app = SimulatorInSetup("tabConfiguration"))
+            using (AppHost app = SimulatorInSetup(PANEL.CONFIGURATION_PANEL))
             {
-                IAsyncResult click = app.Click("buttonSaveConfigurationToFile");
-                FileDialog(app, cfg);
-                app.Finish(click);
+                app.ChooseFile("buttonSaveConfigurationToFile", cfg);
                 string good = File.ReadAllText(cfg);
 
                 // Changed by hand: CheckCheckum fails and the program says so.
                 string edited = Path.Combine(dir, "edited.cfg");
                 File.WriteAllText(edited, good.Replace("<MaxUpSpeed>50<", "<MaxUpSpeed>90<"));
-                click = app.Click("buttonLoadSavedConfiguration");
-                FileDialog(app, edited);
+                IAsyncResult click = app.Click("buttonLoadSavedConfiguration");
+                app.AnswerFileDialog(edited);
                 Assert.Equal("File " + edited + " has been modified outside the X3 Bluetooth Control", app.AnswerMessageBox());
                 app.Finish(click);
                 Assert.False(app.Get(() => Application.OpenForms.OfType<LoadConfigurationForm>().Any(f => f.Visible)));
@@ -224,14 +184,9 @@ namespace Bluetooth_GUI.Tests
                     };
                     timer.Start();
                 });
-                click = app.Click("buttonLoadSavedConfiguration");
-                FileDialog(app, cfg);
-                app.Finish(click);
-                Form load = app.Dialog(f => f is LoadConfigurationForm, "load form");
-                string text = app.Get(() => load.Controls.Find("textBoxLoad", true).Single().Text);
+                string text = Load(app, cfg);
                 Assert.Contains("Error setting configuration.  CANCEL_PRESSED", text);
                 Assert.Contains("0 Settings Updated", text);
-                app.Do(load.Close);
             }
         }
 
@@ -244,8 +199,8 @@ namespace Bluetooth_GUI.Tests
         {
             using (AppHost app = new AppHost("/manufacturing"))
             {
-                Connect(app, false, "2468");
-                Tab(app, "tabConfiguration");
+                app.Connect(false, "2468");
+                app.Tab(PANEL.CONFIGURATION_PANEL);
                 // The stand-in reports AUTO, so the boxes stay disabled; their handlers are driven
                 // directly. Polling is stopped, once the panel has been read, so that no later read
                 // of the echo overwrites the result.
@@ -254,10 +209,10 @@ namespace Bluetooth_GUI.Tests
                 System.Threading.Thread.Sleep(1500);
                 app.Do(() => app.Control<ComboBox>("comboBoxConfigMinimumModulating").SelectedIndex = 1);
                 app.Do(() => app.Control<ComboBox>("comboBoxConfigPowerUpMode").SelectedIndex = 1);
-                Edit(app, "textBoxConfigLossOfControlPercent", "45.5", false);
-                Edit(app, "textBoxConfigMinimumModulatingPercent", "25.0", false);
-                Edit(app, "textBoxMaxHighSpeed", "50", false);
-                Edit(app, "textBoxDrivesRechargePressure", "2500", false);
+                app.Edit("textBoxConfigLossOfControlPercent", "45.5");
+                app.Edit("textBoxConfigMinimumModulatingPercent", "25.0");
+                app.Edit("textBoxMaxHighSpeed", "50");
+                app.Edit("textBoxDrivesRechargePressure", "2500");
 
                 CalAndConfigClass read = Data(app).CalAndConfig;
                 Assert.Equal(45.5, read.LossOfControlValue.Value.GetDouble());

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using InTheHand.Net.Sockets;
 using Xunit;
@@ -42,7 +41,7 @@ namespace Bluetooth_GUI.Tests
             foreach (bool manufacturing in new[] { true, false })
             {
                 BluetoothMainForm form;
-                using (AppHost app = new AppHost(manufacturing ? new[] { "/manufacturing" } : new string[0]).Loaded())
+                using (AppHost app = new AppHost(manufacturing ? new[] { "/manufacturing" } : new string[0]))
                 {
                     form = app.Form;
                     Assert.Equal(manufacturing, app.Get(() => form.Text.EndsWith("(Manufacturing Mode)") && form.BackColor == Color.Red));
@@ -55,9 +54,9 @@ namespace Bluetooth_GUI.Tests
         [Fact]
         public void TabsSelectTheirPanelAndAreColouredByDeviceState()
         {
-            using (AppHost app = new AppHost("/simulator", "/manufacturing").Loaded())
+            using (AppHost app = new AppHost("/simulator", "/manufacturing"))
             {
-                app.Pair(true, "1234");
+                app.Connect(true, "1234");
                 TabControl tabs = app.Control<TabControl>("tabControl1");
                 for (int i = 6; i >= 0; i--)
                 {
@@ -85,12 +84,12 @@ namespace Bluetooth_GUI.Tests
         [Fact]
         public void UnitsComboShowsValuesInMetric()
         {
-            using (AppHost app = new AppHost("/simulator").Loaded())
+            using (AppHost app = new AppHost("/simulator"))
             {
                 try
                 {
                     app.Do(() => app.Form.SimulatorItems.CalAndConfig.WarningAndAlarmParameters.AccumulatorWarningPressure.Value = 2000);
-                    app.Pair(true, "1234");
+                    app.Connect(true, "1234");
                     TabControl tabs = app.Control<TabControl>("tabControl1");
                     ComboBox units = app.Control<ComboBox>("comboBoxUnits");
                     Func<string> pressure = () => app.Text("textBoxDiagnosticsAccumulatorWarningPressure") + app.Text("labelDiagnosticsAccumulatorWarningPressure");
@@ -112,16 +111,16 @@ namespace Bluetooth_GUI.Tests
         public void PositionIsShownInPercentOrTravelUnitsAndTheChoiceIsKept()
         {
             Utilities.WriteRegistryKeyInt("DisplayPositionType", 0);
-            using (AppHost app = new AppHost().Loaded())
+            using (AppHost app = new AppHost())
             {
-                app.Pair(false, "2468");
-                app.Do(() => app.Control<TabControl>("tabControl1").SelectedIndex = 1);
+                app.Connect(false, "2468");
+                app.Tab(PANEL.STATUS_PANEL);
                 WaitFor(() => app.Text("textBoxControlCommand") == 0.0.ToString("0.0") + " %", "percent");
                 app.Do(() => app.Control<RadioButton>("radioButtonPositionTravelUnits").Checked = true);
                 WaitFor(() => app.Text("textBoxControlCommand").StartsWith(0.0.ToString("0.00") + " ") && !app.Text("textBoxControlCommand").Contains("%"), "travel units");
                 Assert.Equal(1, Utilities.ReadRegistryKeyInt("DisplayPositionType"));
             }
-            using (AppHost app = new AppHost().Loaded())
+            using (AppHost app = new AppHost())
             {
                 Assert.True(app.Get(() => app.Control<RadioButton>("radioButtonPositionTravelUnits").Checked));
                 app.Do(() => app.Control<RadioButton>("radioButtonPositionPercentage").Checked = true);
@@ -132,7 +131,7 @@ namespace Bluetooth_GUI.Tests
         [Fact]
         public void WrongKeyIsRefusedAndPromptedAgainCancelStopsAndDisconnectUnpairs()
         {
-            using (AppHost app = new AppHost("/simulator").Loaded())
+            using (AppHost app = new AppHost("/simulator"))
             {
                 ListView list = app.Control<ListView>("listViewFoundDevices");
                 foreach (int row in new[] { 0, 1 })
@@ -161,15 +160,15 @@ namespace Bluetooth_GUI.Tests
         [Fact]
         public void LostConnectionAsksToReconnect()
         {
-            using (AppHost app = new AppHost("/simulator").Loaded())
+            using (AppHost app = new AppHost("/simulator"))
             {
-                app.Pair(true, "1234");
+                app.Connect(true, "1234");
                 app.Do(() => ((NumericUpDown)Application.OpenForms.OfType<InternalSimulator>().Single(f => f.Parent == app.Form).Controls.Find("numericUpDownSignalStrength", true)[0]).Value = 0);
                 Assert.Equal("Connection Lost.  Reconnect?", app.AnswerMessageBox("OK"));
                 Assert.Equal("Enter Password to Connect", app.AnswerInput("1234"));
                 WaitFor(() => app.Form.PanelSubMode == PANEL_SUB_MODE.BT_CONNECTED && app.Form.SimulatorItems.SignalStrength == 4, "reconnected");
                 app.Finish(app.Click("buttonSearch"));
-                app.Pair(false, "2468");
+                app.Connect(false, "2468");
                 app.Form.BC.btClient.Close();
                 Assert.Equal("Connection Lost.  Reconnect?", app.AnswerMessageBox("Cancel"));
                 WaitFor(() => app.Form.PanelSubMode == PANEL_SUB_MODE.NOT_CONNECTED && !app.Form.BC.AreWeConnected, "disconnected");
@@ -179,25 +178,21 @@ namespace Bluetooth_GUI.Tests
         [Fact]
         public void TagCommissionedDateAndClockGoToTheDeviceAndReadBack()
         {
-            using (AppHost app = new AppHost("/simulator").Loaded())
+            using (AppHost app = new AppHost("/simulator"))
             {
-                app.Pair(true, "1234");
-                IAsyncResult click = app.Raise("textBoxTag", "OnClick", EventArgs.Empty);
-                app.AnswerInput("TAG-42");
-                app.Finish(click);
+                app.Connect(true, "1234");
+                app.Edit("textBoxTag", "TAG-42");
                 Assert.Equal("TAG-42", app.Form.SimulatorItems.Tag_ID);
                 Assert.Equal("TAG-42", app.Text("textBoxTag"));
                 DateTime date = new DateTime(2021, 3, 4), clock = new DateTime(2020, 1, 2, 10, 0, 0);
-                click = app.Raise("textBoxCommissionedDate", "OnClick", EventArgs.Empty);
+                IAsyncResult click = app.Raise("textBoxCommissionedDate");
                 app.AnswerInput("3/x/2021");
                 Assert.Equal("Invalid date", app.AnswerMessageBox("Retry"));
                 app.AnswerInput(date.ToString("d"));
                 app.Finish(click);
                 Assert.Equal(date, app.Form.SimulatorItems.Commission_Date);
                 Assert.Equal(date.ToString("M/d/yyyy"), app.Text("textBoxCommissionedDate"));
-                click = app.Raise("textBoxDeviceClock", "OnClick", EventArgs.Empty);
-                app.AnswerInput(clock.ToString());
-                app.Finish(click);
+                app.Edit("textBoxDeviceClock", clock.ToString());
                 WaitFor(() => app.Text("textBoxDeviceClock").StartsWith(clock.ToString("M/d/yyy HH:mm")), "device clock");
             }
         }
@@ -206,11 +201,11 @@ namespace Bluetooth_GUI.Tests
         public void ModelFormComposesTheModelAndSendsItToTheDevice()
         {
             Utilities.WriteRegistryKeyBool("DebugLogMode", false);
-            using (AppHost app = new AppHost().Loaded())
+            using (AppHost app = new AppHost())
             {
-                app.Pair(false, "2468");
+                app.Connect(false, "2468");
                 app.Form.DebugLog.LogLevel = LOG_LEVEL.LEVEL_2;
-                IAsyncResult click = app.Raise("textBoxModel", "OnClick", EventArgs.Empty);
+                IAsyncResult click = app.Raise("textBoxModel");
                 Form model = app.Dialog(f => f is ModelForm, "model form");
                 Func<string, Control> find = name => model.Controls.Find(name, true)[0];
                 string[] picks = { "X3L", "2000", "12", "C: Single C", "P: None - Lock in Place" };
@@ -227,15 +222,15 @@ namespace Bluetooth_GUI.Tests
         public void SearchListsOtherDevicesOnlyAfterTheLogoHoldAndHoldingConnectedToRenames()
         {
             Utilities.WriteRegistryKeyBool("ShowAllActuatorSearchResults", false);
-            using (AppHost app = new AppHost("/simulator").Loaded())
+            using (AppHost app = new AppHost("/simulator"))
             {
-                Assert.Equal(new[] { "Local Simulator.  Key = 1234", "C0-StandIn" }, app.Pair(true, "1234"));
+                Assert.Equal(new[] { "Local Simulator.  Key = 1234", "C0-StandIn" }, app.Connect(true, "1234"));
                 app.Raise("textBoxConnectedTo", "OnMouseDown", Press);
                 Assert.Equal("Enter Bluetooth Name", app.AnswerInput("Pump7"));
                 WaitFor(() => app.Text("textBoxConnectedTo") == "Pump7" && app.Form.SimulatorItems.Friendly_Name == "Pump7", "new name");
                 app.Raise("pictureBox2", "OnMouseDown", Press);
                 Form cycle = app.Dialog(f => f is TestCycleReset, "test cycle window");
-                app.Raise("pictureBox2", "OnMouseLeave", EventArgs.Empty);
+                app.Raise("pictureBox2", "OnMouseLeave");
                 Assert.True(app.Form.DebugSettings.ShowAllActuatorSearchResults);
                 app.Do(() => ((Button)cycle.Controls.Find("buttonClose", true)[0]).PerformClick());
                 Assert.False(app.Get(() => cycle.Visible));
@@ -256,11 +251,11 @@ namespace Bluetooth_GUI.Tests
                 Utilities.WriteRegistryKeyInt("MaxDebugLogSize", 1000000);
                 Utilities.WriteRegistryKeyInt("DebugLogLevel", 1);
                 Utilities.WriteRegistryKeyBool("DebugLogMode", true);
-                using (AppHost app = new AppHost().Loaded())
+                using (AppHost app = new AppHost())
                 {
                     Assert.StartsWith("HostLog_" + Environment.MachineName + "_", app.Form.DebugLog.FileName1);
                     string file = Path.Combine(dir, app.Form.DebugLog.FileName1);
-                    app.Pair(false, "2468");
+                    app.Connect(false, "2468");
                     WaitFor(() => File.Exists(file) && File.ReadAllText(file).Contains("Connected to: C0-StandIn"), "log lines");
                     string log = File.ReadAllText(file);
                     Assert.Contains("Debug Log Level:   LEVEL_1", log);
@@ -269,7 +264,7 @@ namespace Bluetooth_GUI.Tests
                     Assert.DoesNotContain("Model ID:".PadRight(30), log);
                 }
                 Utilities.WriteRegistryKeyBool("DebugLogMode", false);
-                using (AppHost app = new AppHost().Loaded())
+                using (AppHost app = new AppHost())
                     app.Search();
                 Assert.Single(Directory.GetFiles(dir));
             }
@@ -279,47 +274,6 @@ namespace Bluetooth_GUI.Tests
                 Utilities.WriteRegistryKeyBool("DebugLogMode", false);
                 Directory.Delete(dir, true);
             }
-        }
-    }
-
-    static class ConnectionSteps
-    {
-        /// <summary>Waits for the end of Form1_Load: under Mono the form shows before its Load has run.</summary>
-        public static AppHost Loaded(this AppHost app)
-        {
-            WaitFor(() => app.Field<int>("MinPanelWidth") > 0, "end of load");
-            return app;
-        }
-
-        /// <summary>
-        /// Searches; returns the rows once the search-complete handler has ended (it shows Connect last).
-        /// AreWeSeaching clears before it, and its DoEvents would run a next step nested inside it.
-        /// </summary>
-        public static string[] Search(this AppHost app)
-        {
-            app.Finish(app.Click("buttonSearch"));
-            WaitFor(() => !app.Form.BC.AreWeSeaching && app.Get(() => app.Control<Button>("buttonConnect").Visible), "search end");
-            return app.Get(() => app.Control<ListView>("listViewFoundDevices").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
-        }
-
-        /// <summary>AppHost.Connect after a Search that has fully ended; returns the rows listed.</summary>
-        public static string[] Pair(this AppHost app, bool simulator, string key)
-        {
-            string[] rows = app.Search();
-            int row = Array.FindIndex(rows, r => r.StartsWith(simulator ? "Local Simulator" : "C0"));
-            app.Do(() => app.Control<ListView>("listViewFoundDevices").Items[row].Selected = true);
-            IAsyncResult click = app.Click("buttonConnect");
-            app.AnswerInput(key);
-            app.Finish(click);
-            return rows;
-        }
-
-        /// <summary>Raises a control's own event (OnClick, OnMouseDown...) without waiting, as a dialog may follow.</summary>
-        public static IAsyncResult Raise(this AppHost app, string control, string on, EventArgs e)
-        {
-            Control c = app.Get(() => app.Form.Controls.Find(control, true).Single());
-            MethodInfo raise = typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic);
-            return app.Form.BeginInvoke(new Action(() => raise.Invoke(c, new object[] { e })));
         }
     }
 }

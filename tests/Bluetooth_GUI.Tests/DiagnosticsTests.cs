@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using ClosedXML.Excel;
@@ -16,17 +14,10 @@ namespace Bluetooth_GUI.Tests
         public static AppHost Start(bool simulator, bool manufacturing, Action<DeviceStorage> setup = null)
         {
             AppHost app = new AppHost(simulator ? "/simulator" : "", manufacturing ? "/manufacturing" : "");
-            // Form1_Load must end (it reads the saved simulator) before setup.
-            AppHost.WaitFor(() => app.Get(() => app.Form.Text.Contains("Manufacturing") || app.Field<TabControl>("tabControl1").TabCount < 7), "load end");
             if (setup != null)
                 app.Do(() => setup(app.Form.SimulatorItems));
-            // Not AppHost.Connect: its click can run inside the search-complete list redraw (before
-            // the selection is restored); PanelSubMode is set after that redraw.
-            app.Finish(app.Click("buttonSearch"));
-            AppHost.WaitFor(() => app.Form.PanelSubMode == PANEL_SUB_MODE.NOT_CONNECTED && !app.Form.BC.AreWeSeaching, "search end");
-            app.Do(() => app.Field<ListView>("listViewFoundDevices").Items.Cast<ListViewItem>().First(i => i.Text.StartsWith(simulator ? "Local" : "C0")).Selected = true);
-            Input(app, app.Click("buttonConnect"), simulator ? "1234" : "2468");
-            app.Do(() => app.Field<TabControl>("tabControl1").SelectedIndex = (int)PANEL.DIAGNOSTIC_PANEL);
+            app.Connect(simulator);
+            app.Tab(PANEL.DIAGNOSTIC_PANEL);
             // Till then (and in a last connection-panel poll) the simulator path copies all
             // SimulatorItems into DeviceData, the baseline its error reads compare with.
             AppHost.WaitFor(() => app.Field<bool>("HaveLoadedConfigData") && app.Field<bool>("HaveLoadedCalData"), "panel data");
@@ -34,43 +25,9 @@ namespace Bluetooth_GUI.Tests
             return app;
         }
 
-        public static string[] Rows(AppHost app, string listView) => app.Get(() => app.Field<ListView>(listView).Items.Cast<ListViewItem>()
-            .Select(i => string.Join(",", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray());
-
         public static int[] Stall(AppHost app) => app.Get(() => new[] { app.Form.SimulatorItems.DeviceErrors.GetCurrentTotal(DEVICE_ERROR_CODES.DEV_STALL), app.Form.SimulatorItems.DeviceErrors.GetHistoricTotal(DEVICE_ERROR_CODES.DEV_STALL) });
 
         public static void Pick(AppHost app, string combo, object item) => app.Do(() => ((ComboBox)app.Field<InternalSimulator>("InternalSimulatorForm").Controls.Find(combo, true)[0]).SelectedItem = item);
-
-        public static void Input(AppHost app, IAsyncResult click, string value)
-        {
-            app.AnswerInput(value);
-            app.Finish(click);
-        }
-
-        /// <summary>Raises a text box's Click event (as a mouse click does) and types the value.</summary>
-        public static void Edit(AppHost app, string box, string value)
-        {
-            Control c = app.Field<Control>(box);
-            Input(app, app.Form.BeginInvoke(new Action(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty }))), value);
-        }
-
-        public static void Press(AppHost app, Form dialog, string button) => app.Do(() => dialog.Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
-
-        /// <summary>Answers Mono's managed SaveFileDialog: file name box, then Save.</summary>
-        public static void SaveAs(AppHost app, string path)
-        {
-            Form d = app.Dialog(f => f.GetType().Name == "DialogForm", "save dialog");
-            app.Do(() => d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path);
-            Press(app, d, "Save");
-        }
-
-        public static string Ask(AppHost app, string answer)
-        {
-            IAsyncResult click = app.Click("buttonClearErrors");
-            string text = app.AnswerMessageBox(answer);
-            app.Finish(click);
-            return text;
-        }
 
         /// <summary>Manufacturing-mode Clear: presses an options button, or closes the dialog (null).</summary>
         public static void ClearWithOption(AppHost app, string button)
@@ -81,39 +38,6 @@ namespace Bluetooth_GUI.Tests
             app.Finish(click);
         }
 
-        public static Recorder Record(AppHost app) => app.Get(() => (Recorder)(app.Form.BC.peerStream = new Recorder(app.Form.BC.peerStream)));
-    }
-
-    /// <summary>Passes the stand-in link through, keeping each packet written, decrypted.</summary>
-    internal sealed class Recorder : Stream
-    {
-        private readonly Stream Inner;
-        private readonly List<Message> Packets = new List<Message>();
-
-        public Recorder(Stream inner) { Inner = inner; }
-        public Message[] Sent(COMMAND_IDS id) { lock (Packets) return Packets.Where(m => m.CommandID == (ushort)id).ToArray(); }
-
-        public override void Write(byte[] buffer, int offset, int count)
-        {
-            byte[] p = new byte[count];
-            Array.Copy(buffer, offset, p, 0, count);
-            Utilities.DecryptByteArray(ref p, null);
-            lock (Packets) Packets.Add(Utilities.GetMessageHeaderFromBytes(p));
-            Inner.Write(buffer, offset, count);
-        }
-
-        public override int Read(byte[] buffer, int offset, int count) => Inner.Read(buffer, offset, count);
-        public override bool CanRead => Inner.CanRead;
-        public override bool CanWrite => Inner.CanWrite;
-        public override bool CanSeek => false;
-        public override bool CanTimeout => true;
-        public override int ReadTimeout { get => Inner.ReadTimeout; set => Inner.ReadTimeout = value; }
-        public override long Length => 0;
-        public override long Position { get; set; }
-        public override void Flush() { }
-        public override long Seek(long offset, SeekOrigin origin) => 0;
-        public override void SetLength(long value) { }
-        protected override void Dispose(bool disposing) => Inner.Dispose();
     }
 
     public class DiagnosticsTests
@@ -139,9 +63,9 @@ namespace Bluetooth_GUI.Tests
                 app.Do(() => StallTotalsAndLog(app.Form.SimulatorItems));
                 Diag.Pick(app, "comboBoxActiveError", STALL);
                 Diag.Pick(app, "comboBoxAlarm", WARNING_AND_ALARM_STATUS.ACTIVE);
-                AppHost.WaitFor(() => Diag.Rows(app, "listViewErrorTotals").Contains("Stall,3,5"), "totals");
+                AppHost.WaitFor(() => app.Rows("listViewErrorTotals").Contains("Stall|3|5"), "totals");
                 AppHost.WaitFor(() => app.Field<Label>("labelOpStatusDiagnostics2").Text == "Stall", "last error");
-                Assert.Matches("^0,Stall,.+2024 07:08:09,-$", Diag.Rows(app, "listViewRunningErrorLog").Single());
+                Assert.Matches(@"^0\|Stall\|.+2024 07:08:09\|-$", app.Rows("listViewRunningErrorLog").Single());
                 Assert.Equal("Stall", app.Field<Label>("labelOpStatusDiagnostics").Text);
                 AppHost.WaitFor(() => app.Field<COMBINED_WARNING_AND_ALARM_STATUS>("GlobalWarningAndAlarmStatus") == COMBINED_WARNING_AND_ALARM_STATUS.ALARM, "tab colour");
             }
@@ -152,8 +76,8 @@ namespace Bluetooth_GUI.Tests
         {
             using (AppHost app = Diag.Start(false, false))
             {
-                AppHost.WaitFor(() => Diag.Rows(app, "listViewErrorTotals").Contains("Stall,0,0"), "totals");
-                Assert.Empty(Diag.Rows(app, "listViewRunningErrorLog"));
+                AppHost.WaitFor(() => app.Rows("listViewErrorTotals").Contains("Stall|0|0"), "totals");
+                Assert.Empty(app.Rows("listViewRunningErrorLog"));
                 AppHost.WaitFor(() => app.Field<Label>("labelOpStatusDiagnostics2").Text == "None", "no last error");
                 Assert.Equal(PANEL_SUB_MODE.BT_CONNECTED, app.Form.PanelSubMode);
             }
@@ -169,14 +93,14 @@ namespace Bluetooth_GUI.Tests
             }))
             {
                 AppHost.WaitFor(() => app.Field<TextBox>(TIMEOUT_BOX).Enabled, "box enabled in setup");
-                Diag.Edit(app, TIMEOUT_BOX, "250");
+                app.Edit(TIMEOUT_BOX, "250");
                 Assert.Equal(250, app.Form.SimulatorItems.CalAndConfig.WarningAndAlarmParameters.AccumulatorRechargeTimeOut.Value);
                 AppHost.WaitFor(() => app.Field<TextBox>(TIMEOUT_BOX).Text == "250", "read back");
             }
             using (AppHost app = Diag.Start(false, false))
             {
-                Recorder rec = Diag.Record(app);
-                Diag.Edit(app, TIMEOUT_BOX, "250");
+                LinkSpy rec = app.Spy();
+                app.Edit(TIMEOUT_BOX, "250");
                 Message set = rec.Sent(COMMAND_IDS.SET_WARNING_ALARM_PARAMETERS).Single();
                 Assert.Equal((uint)ADJUSTABLE_WARNING_ALARM_INDEX.ACCUMULATOR_RECHARGE_TIMEOUT, BitConverter.ToUInt32(set.Data, 0));
                 Assert.Equal(250, BitConverter.ToUInt16(set.Data, 6));
@@ -189,7 +113,7 @@ namespace Bluetooth_GUI.Tests
             // Simulator clears save SimulatorItems to the registry: the last leaves no errors.
             using (AppHost app = Diag.Start(true, false, StallTotalsAndLog))
             {
-                Assert.Equal("Clear Errors?", Diag.Ask(app, "Yes"));
+                Assert.Equal("Clear Errors?", app.Confirm("buttonClearErrors", "Yes"));
                 Assert.Equal(new[] { 0, 5 }, Diag.Stall(app));
             }
             using (AppHost app = Diag.Start(true, true, StallTotalsAndLog))
@@ -197,14 +121,14 @@ namespace Bluetooth_GUI.Tests
                 Diag.ClearWithOption(app, "Clear Current Errors");
                 Assert.Equal(new[] { 0, 5 }, Diag.Stall(app));
                 Assert.Empty(app.Form.SimulatorItems.RunningErrorLogRaw.ErrorLogList);
-                AppHost.WaitFor(() => Diag.Rows(app, "listViewErrorTotals").Contains("Stall,0,5"), "totals redrawn");
+                AppHost.WaitFor(() => app.Rows("listViewErrorTotals").Contains("Stall|0|5"), "totals redrawn");
                 Diag.ClearWithOption(app, "Clear Historic Errors");
                 Assert.Equal(new[] { 0, 0 }, Diag.Stall(app));
-                AppHost.WaitFor(() => Diag.Rows(app, "listViewErrorTotals").First() == "No Errors Present,,", "no errors");
+                AppHost.WaitFor(() => app.Rows("listViewErrorTotals").First() == "No Errors Present||", "no errors");
             }
             using (AppHost app = Diag.Start(false, true))
             {
-                Recorder rec = Diag.Record(app);
+                LinkSpy rec = app.Spy();
                 Diag.ClearWithOption(app, "Clear Current Errors");
                 Diag.ClearWithOption(app, "Clear Historic Errors");
                 Assert.Equal(new[] { (uint)CLEAR_ERRORS_OPTIONS.CURRENT, (uint)CLEAR_ERRORS_OPTIONS.HISTORIC },
@@ -224,7 +148,7 @@ namespace Bluetooth_GUI.Tests
             }
             using (AppHost app = Diag.Start(true, false, StallTotalsAndLog))
             {
-                Diag.Ask(app, "No");
+                app.Confirm("buttonClearErrors", "No");
                 Assert.Equal(new[] { 3, 5 }, Diag.Stall(app));
             }
         }
@@ -238,9 +162,7 @@ namespace Bluetooth_GUI.Tests
             {
                 Diag.Pick(app, "comboBoxActiveError", STALL);
                 AppHost.WaitFor(() => app.Field<Label>("labelOpStatusDiagnostics2").Text == "Stall", "last error");
-                IAsyncResult click = app.Click("buttonGenerateServiceReport");
-                Diag.SaveAs(app, path);
-                app.Finish(click);
+                app.ChooseFile("buttonGenerateServiceReport", path);
             }
             using (XLWorkbook book = new XLWorkbook(path))
             {
@@ -258,13 +180,13 @@ namespace Bluetooth_GUI.Tests
             Utilities.WriteRegistryKeyBool("CompressServiceLog", true);
             using (AppHost app = Diag.Start(false, false))
             {
-                Recorder rec = Diag.Record(app);
+                LinkSpy rec = app.Spy();
                 app.Finish(app.Click("buttonEditServiceLog"));
                 ServiceLogTextForm notes = (ServiceLogTextForm)app.Dialog(f => f is ServiceLogTextForm, "service notes");
                 Assert.Single(rec.Sent(COMMAND_IDS.READ_SERVICE_DATA));
                 Assert.Equal("Service Notes - ", app.Get(() => notes.Text).Substring(0, 16));
                 app.Do(() => notes.Controls.Find("textBoxServiceLog", true)[0].Text = "Seal replaced");
-                Diag.Press(app, notes, "Save");
+                app.Do(() => notes.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick());
                 Message w = rec.Sent(COMMAND_IDS.WRITE_SERVICE_DATA).Single();
                 Assert.Equal(BitConverter.ToUInt32(Encoding.UTF8.GetBytes("REXB"), 0), BitConverter.ToUInt32(w.Data, 0));
                 byte[] text = w.Data.Skip(10).Take(BitConverter.ToUInt16(w.Data, 8)).ToArray();

@@ -45,21 +45,10 @@ namespace Bluetooth_GUI.Tests
         }
 
         /// <summary>Flips one bit of every reply, so its CRC no longer fits.</summary>
-        private class CorruptingStream : Stream
+        private class CorruptingStream : LinkSpy
         {
-            private readonly Stream Inner;
-            public CorruptingStream(Stream inner) { Inner = inner; }
-            public override int Read(byte[] buffer, int offset, int count) { int n = Inner.Read(buffer, offset, count); buffer[offset] ^= 1; return n; }
-            public override void Write(byte[] buffer, int offset, int count) { Inner.Write(buffer, offset, count); }
-            public override bool CanRead => Inner.CanRead;
-            public override bool CanWrite => Inner.CanWrite;
-            public override bool CanSeek => false;
-            public override int ReadTimeout { get => Inner.ReadTimeout; set => Inner.ReadTimeout = value; }
-            public override long Length => throw new NotSupportedException();
-            public override long Position { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
-            public override void Flush() { }
-            public override long Seek(long offset, SeekOrigin origin) => throw new NotSupportedException();
-            public override void SetLength(long value) => throw new NotSupportedException();
+            public CorruptingStream(Stream inner) : base(inner) { }
+            public override int Read(byte[] buffer, int offset, int count) { int n = base.Read(buffer, offset, count); buffer[offset] ^= 1; return n; }
         }
 
         [Fact]
@@ -69,7 +58,7 @@ namespace Bluetooth_GUI.Tests
             {
                 app.Connect(false, "2468");
                 CommandProtocol CP = app.Field<CommandProtocol>("CP");
-                app.Do(() => app.Form.BC.peerStream = new CorruptingStream(app.Form.BC.peerStream));
+                app.Spy(s => new CorruptingStream(s));
                 string Tag = "";
                 Assert.NotEqual(ErrorCodes.NO_ERROR, CP.RequestTag(ref Tag));
                 AppHost.WaitFor(() => app.Form.PanelSubMode != PANEL_SUB_MODE.BT_CONNECTED, "disconnect");

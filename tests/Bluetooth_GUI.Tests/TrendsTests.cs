@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Xunit;
@@ -12,45 +11,18 @@ namespace Bluetooth_GUI.Tests
     /// <summary>Helpers for the Trends tab tests: what a user does with the mouse there.</summary>
     internal static class TrendsUser
     {
-        /// <summary>
-        /// Starts in manufacturing mode and connects, choosing the device only once the search is
-        /// complete and Connect is shown (AppHost.Connect can click it while it is still hidden).
-        /// </summary>
         public static AppHost Start(bool simulator)
         {
             AppHost app = simulator ? new AppHost("/simulator", "/manufacturing") : new AppHost("/manufacturing");
-            app.Finish(app.Click("buttonSearch"));
-            Button connect = app.Control<Button>("buttonConnect");
-            AppHost.WaitFor(() => !app.Form.BC.AreWeSeaching && app.Get(() => connect.Visible), "search complete");
-            ListView list = app.Control<ListView>("listViewFoundDevices");
-            app.Do(() => list.Items.Cast<ListViewItem>().First(i => i.Text.StartsWith(simulator ? "Local Simulator" : "C0")).Selected = true);
-            IAsyncResult click = app.Click("buttonConnect");
-            app.AnswerInput(simulator ? "1234" : "2468");
-            app.Finish(click);
+            app.Connect(simulator);
             return app;
         }
 
         public static void OpenTrendsTab(this AppHost app)
         {
-            TabControl tabs = app.Control<TabControl>("tabControl1");
-            app.Do(() => tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Name == "tabTrends"));
+            app.Tab(PANEL.TRENDS_PANEL);
             System.ComponentModel.BackgroundWorker load = app.Field<System.ComponentModel.BackgroundWorker>("m_oWorker");
             AppHost.WaitFor(() => !load.IsBusy, "trends tab loaded");
-        }
-
-        /// <summary>Raises a control's Click event on the UI thread, without waiting.</summary>
-        public static IAsyncResult ClickOn(this AppHost app, string name)
-        {
-            Control c = app.Control<Control>(name);
-            MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            return app.Form.BeginInvoke(new Action(() => onClick.Invoke(c, new object[] { EventArgs.Empty })));
-        }
-
-        public static void Edit(this AppHost app, string textBox, string value)
-        {
-            IAsyncResult click = app.ClickOn(textBox);
-            app.AnswerInput(value);
-            app.Finish(click);
         }
 
         /// <summary>Clicks a button on the simulator window's Trends tab (shown with the main form's).</summary>
@@ -60,33 +32,11 @@ namespace Bluetooth_GUI.Tests
             app.Do(() => ((Button)simulator.Controls.Find(name, true).Single()).PerformClick());
         }
 
-        /// <summary>Types a full path into the open Mono file dialog and presses its accept button.</summary>
-        public static void AnswerFileDialog(this AppHost app, string path, string accept)
-        {
-            Form dialog = app.Dialog(f => Descendants(f).OfType<Button>().Any(b => b.Text.Replace("&", "") == accept), "file dialog");
-            app.Do(() =>
-            {
-                Descendants(dialog).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                Descendants(dialog).OfType<Button>().Single(b => b.Text.Replace("&", "") == accept).PerformClick();
-            });
-        }
-
         /// <summary>Selects a row of the saved trends and clicks the list, as a user picks a trend.</summary>
         public static void PickTrend(this AppHost app, int row)
         {
             app.Do(() => app.Control<ListView>("listViewTrendsSaved").Items[row].Selected = true);
-            app.Finish(app.ClickOn("listViewTrendsSaved"));
-        }
-
-        public static string[] Rows(this AppHost app, string listView)
-        {
-            ListView list = app.Control<ListView>(listView);
-            return app.Get(() => list.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text.Trim()))).ToArray());
-        }
-
-        private static IEnumerable<Control> Descendants(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
+            app.Finish(app.Raise("listViewTrendsSaved"));
         }
     }
 
@@ -139,7 +89,7 @@ namespace Bluetooth_GUI.Tests
                 Assert.Equal("4", app.Text("textBoxTrendsSignatureHoldTime"));
 
                 // The record time may not be shorter than the hold time.
-                IAsyncResult click = app.ClickOn("textBoxTrendsSignatureRecordTime");
+                IAsyncResult click = app.Raise("textBoxTrendsSignatureRecordTime");
                 app.AnswerInput("3");
                 Assert.StartsWith("3 was out of range", app.AnswerMessageBox("Cancel"));
                 app.Finish(click);
@@ -177,13 +127,9 @@ namespace Bluetooth_GUI.Tests
                 {
                     app.OpenTrendsTab();
                     app.Do(() => app.Control<ComboBox>("comboBoxRecordingType").SelectedIndex = 2);
-                    IAsyncResult click = app.Click("buttonProfileRecord");
-                    Assert.StartsWith("No Profile Loaded", app.AnswerMessageBox());
-                    app.Finish(click);
+                    Assert.StartsWith("No Profile Loaded", app.Confirm("buttonProfileRecord"));
 
-                    click = app.Click("buttonLoadProfile");
-                    app.AnswerFileDialog(file, "Open");
-                    app.Finish(click);
+                    app.ChooseFile("buttonLoadProfile", file);
                     Assert.Equal(Path.GetFileNameWithoutExtension(file).Substring(0, 32), app.Text("textBoxProfileName"));
                     Assert.EndsWith("\r\n100\r\n3", app.Get(() => app.Control<Label>("labelProfile2").Text));
                 }
@@ -228,18 +174,14 @@ namespace Bluetooth_GUI.Tests
                 {
                     ResetSimulator(app);
                     app.OpenTrendsTab();
-                    IAsyncResult click = app.Click("buttonTrendsExport");
-                    Assert.Equal("No Trend Selected", app.AnswerMessageBox());
-                    app.Finish(click);
+                    Assert.Equal("No Trend Selected", app.Confirm("buttonTrendsExport"));
 
                     app.SimulatorButton("buttonRecordTrend");
                     AppHost.WaitFor(() => app.Field<List<TrendDataClass>>("TD").Count == 1, "recording listed");
                     app.PickTrend(0);
                     foreach (string file in new[] { xlsx, csv })
                     {
-                        click = app.Click("buttonTrendsExport");
-                        app.AnswerFileDialog(file, "Save");
-                        app.Finish(click);
+                        app.ChooseFile("buttonTrendsExport", file);
                     }
                 }
                 using (XLWorkbook book = new XLWorkbook(xlsx))
