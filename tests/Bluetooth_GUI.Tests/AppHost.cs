@@ -251,16 +251,32 @@ namespace Bluetooth_GUI.Tests
             return Get(() => (LinkSpy)(Form.BC.peerStream = (make ?? (s => new LinkSpy(s)))(Form.BC.peerStream)));
         }
 
+        /// <summary>
+        /// Closes the program. A failed test may have left dialogs open: they are closed first, and
+        /// the main form only once none is left (a close inside a dialog's loop would not end
+        /// Program.Main).
+        /// </summary>
         public void Dispose()
         {
-            try
+            for (int i = 0; i < 20; i++)
             {
-                Do(() => Form.Close());
+                try
+                {
+                    Form.BeginInvoke(new Action(() =>
+                    {
+                        Form[] Dialogs = Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Visible).ToArray();
+                        foreach (Form f in Dialogs)
+                            f.Close();
+                        if (Dialogs.Length == 0)
+                            Form.Close();
+                    }));
+                }
+                catch (Exception)
+                {
+                }
+                if (Ended.WaitOne(1000))
+                    return;
             }
-            catch (Exception)
-            {
-            }
-            Ended.WaitOne(10000);
         }
     }
 
