@@ -236,13 +236,19 @@ namespace Bluetooth_GUI.Tests
         public string[] Connect(bool simulator, string key = null)
         {
             string[] rows = Search();
-            ListView list = Control<ListView>("listViewFoundDevices");
-            string name = simulator ? "Local Simulator" : "C0";
-            WaitFor(() => Get(() => (list.Items.Cast<ListViewItem>().First(i => i.Text.StartsWith(name)).Selected = true) && list.SelectedItems.Count == 1), "selected device");
-            IAsyncResult click = Click("buttonConnect");
+            IAsyncResult click = StartConnect(simulator);
             AnswerInput(key ?? (simulator ? "1234" : "2468"));
             Finish(click);
             return rows;
+        }
+
+        /// <summary>After a search, selects the simulator or the stand-in and clicks Connect.</summary>
+        public IAsyncResult StartConnect(bool simulator)
+        {
+            ListView list = Control<ListView>("listViewFoundDevices");
+            string name = simulator ? "Local Simulator" : "C0";
+            WaitFor(() => Get(() => (list.Items.Cast<ListViewItem>().First(i => i.Text.StartsWith(name)).Selected = true) && list.SelectedItems.Count == 1), "selected device");
+            return Click("buttonConnect");
         }
 
         /// <summary>Puts a spy (a LinkSpy by default) between the program and its link to the device.</summary>

@@ -114,6 +114,11 @@ namespace Bluetooth_GUI.Tests
                 app.Edit("textBoxMaxHighSpeed", "80");
                 Assert.Equal(POWER_UP_TYPE.LOCAL, app.Form.SimulatorItems.CalAndConfig.PowerUpMode);
                 Assert.Equal(80, app.Form.SimulatorItems.CalAndConfig.ConfigSpeed.MaxUpSpeed.Value);
+                // The simulator window shows the changed values too.
+                Form sim = app.Field<Form>("InternalSimulatorForm");
+                string[] names = app.Get(() => sim.Controls.Find("labelCalConfigNames", true)[0].Text).Split('\n');
+                AppHost.WaitFor(() => app.Get(() => sim.Controls.Find("labelCalConfigValues", true)[0].Text).Split('\n') is string[] values
+                    && values[Array.IndexOf(names, "Power Up Mode")] == "LOCAL" && values[Array.IndexOf(names, "Max Hi Speed")].StartsWith("80 "), "simulator window");
             }
         }
 

@@ -25,11 +25,18 @@ namespace Bluetooth_GUI.Tests
         }
 
         [Fact]
-        public void StandInActuatorConnectsWithItsPasskey()
+        public void StandInActuatorConnectsWithItsPasskeyBehindTheWaitDialog()
         {
             using (AppHost app = new AppHost())
             {
-                app.Connect(false, "2468");
+                app.Search();
+                IAsyncResult click = app.StartConnect(false);
+                Form wait = app.Dialog(f => f is WaitProgressBarForm, "wait dialog");
+                Assert.StartsWith("Pairing ", app.Get(() => wait.Controls.Find("labelDialogText", true)[0].Text));
+                Assert.InRange(app.Get(() => ((ProgressBar)wait.Controls.Find("progressBarWait", true)[0]).Value), 40, 100);
+                app.AnswerInput("2468");
+                app.Finish(click);
+                Assert.False(app.Get(() => wait.Visible));
                 Assert.Equal(PANEL_SUB_MODE.BT_CONNECTED, app.Form.PanelSubMode);
                 Assert.Equal("C0-StandIn", app.Control<TextBox>("textBoxConnectedTo").Text);
             }
@@ -236,6 +243,32 @@ namespace Bluetooth_GUI.Tests
                 Assert.False(app.Get(() => cycle.Visible));
                 app.Finish(app.Click("buttonSearch"));
                 Assert.Equal(new[] { "Local Simulator.  Key = 1234", "C0-StandIn", "Other Device" }, app.Search());
+            }
+        }
+
+        [Fact]
+        public void TestCycleWindowShowsTheUnitsCountAndItsButtonsReachTheUnit()
+        {
+            using (AppHost app = new AppHost())
+            {
+                app.Connect(false);
+                LinkSpy link = app.Spy();
+                app.Raise("pictureBox2", "OnMouseDown", Press);
+                Form cycle = app.Dialog(f => f is TestCycleReset, "test cycle window");
+                app.Raise("pictureBox2", "OnMouseLeave", EventArgs.Empty);
+                Func<string, Control> find = name => cycle.Controls.Find(name, true)[0];
+                Assert.Single(link.Sent(COMMAND_IDS.REQUEST_TEST_CYCLE_DATA));
+                Assert.Equal(app.Field<TestCycleClass>("TestCycle").TestCycle_Time, app.Get(() => (int)((NumericUpDown)find("numericUpDownTestCycleCount")).Value));
+                app.Do(() =>
+                {
+                    ((NumericUpDown)find("numericUpDownTestCycleCount")).Value = 7;
+                    ((ComboBox)find("comboBoxTestCycleType")).SelectedItem = TEST_CYCLE_MODE_TYPE.MODE_1;
+                    ((Button)find("buttonStartTestCycle")).PerformClick();
+                    ((Button)find("buttonClearStatistics")).PerformClick();
+                });
+                Message Start = link.Sent(COMMAND_IDS.START_TEST_CYCLE).Single();
+                Assert.Equal(new byte[] { 7, 0, 1, 0 }, Start.Data.Take(4).ToArray());
+                Assert.Single(link.Sent(COMMAND_IDS.CLEAR_STATISTICS));
             }
         }
 
