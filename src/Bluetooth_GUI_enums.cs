@@ -64,8 +64,8 @@ namespace Bluetooth_GUI
 
     /// <summary>
     /// Command ids sent in a packet, then the ids that only pick a setter from a control's tag
-    /// (SET_PST_TRIGGER to SET_OPERATIONAL_MODE). SET_CALIBRATION_DATA, SET_PST_SETTINGS and
-    /// SET_TREND_SETTINGS serve both.
+    /// (SET_ADJUSTABLE_WARNING_AND_ALARM_PARAMS to SET_OPERATIONAL_MODE). SET_CALIBRATION_DATA,
+    /// SET_PST_SETTINGS and SET_TREND_SETTINGS serve both.
     /// </summary>
     public enum COMMAND_IDS
     {
@@ -126,9 +126,6 @@ namespace Bluetooth_GUI
         GET_UI_STUFF,
         SET_UI_STUFF,
 
-        SET_PST_TRIGGER,
-        SET_PST_INCREMENT,
-        SET_PST_OFF_POINT,
         SET_ADJUSTABLE_WARNING_AND_ALARM_PARAMS,
         SET_CONFIGURATION_PARAMETERS,
         SET_CONFIGURATION_SPEED_DRIVES_RELAYS,
@@ -300,14 +297,6 @@ namespace Bluetooth_GUI
         ERASED,
     }
 
-    /// <summary>
-    /// The last error read from the device; NO_ERRROR is DEVICE_ERROR_CODES.NO_ERROR.
-    /// </summary>
-    public enum LAST_ERROR_STATES
-    {
-        NO_ERRROR = 0,
-    }
-
     public enum SET_CLEARED
     {
         SET = 0,
@@ -471,22 +460,6 @@ namespace Bluetooth_GUI
         TWO_CONTACT = 1,
         ONE_CONTACT = 2,
         FIELDBUS = 3,
-    }
-
-    /// <summary>
-    /// The 0-20 mA control signal, which is CONTROL_SIGNAL_TYPE.ANALOG.
-    /// </summary>
-    public enum CONTROL_SIGNAL_OPTION
-    {
-        CURRENT_0_TO_20_MA = (int)CONTROL_SIGNAL_TYPE.ANALOG,
-    }
-
-    /// <summary>
-    /// The milliamp control signal, which is CONTROL_SIGNAL_TYPE.ANALOG.
-    /// </summary>
-    public enum ControlSignalType
-    {
-        IN1_MA = (int)CONTROL_SIGNAL_TYPE.ANALOG,
     }
 
     // The option enums below hold one member per item of their list on the configuration panel,

@@ -25,6 +25,19 @@ namespace Bluetooth_GUI
             public TrendsSettingsClass Settings;
             public double StartPosition;
             public double Command;
+
+            /// <summary>
+            /// Keeps the simulated device's trend settings, position and command that the points
+            /// are later computed from.
+            /// </summary>
+            public SimulatorRecording(short NewTrendIndex, RECORDING_TYPE NewRecordingType, DeviceStorage Items)
+            {
+                TrendIndex = NewTrendIndex;
+                RecordingType = NewRecordingType;
+                Settings = Items.TrendsSettings.GetCopy();
+                StartPosition = Items.ActuatorPosition.GetDouble();
+                Command = Items.ControlCommand.GetDouble();
+            }
         }
 
         private List<SimulatorRecording> Recordings = new List<SimulatorRecording>();
@@ -266,12 +279,7 @@ namespace Bluetooth_GUI
             while (TrendList.Exists(T => T.TrendIndex == TrendIndex))
                 TrendIndex++;
 
-            SimulatorRecording Recording = new SimulatorRecording();
-            Recording.TrendIndex = TrendIndex;
-            Recording.RecordingType = RecordingType;
-            Recording.Settings = Items.TrendsSettings.GetCopy();
-            Recording.StartPosition = Items.ActuatorPosition.GetDouble();
-            Recording.Command = Items.ControlCommand.GetDouble();
+            SimulatorRecording Recording = new SimulatorRecording(TrendIndex, RecordingType, Items);
             List<SimulatorRecording> NewRecordings = new List<SimulatorRecording>(Recordings);
             NewRecordings.Add(Recording);
             Recordings = NewRecordings;
@@ -306,12 +314,7 @@ namespace Bluetooth_GUI
             if (Recording == null)
             {
                 // Saved before this window existed: computed as a trend from the current values.
-                Recording = new SimulatorRecording();
-                Recording.TrendIndex = (short)TrendIndex;
-                Recording.RecordingType = RECORDING_TYPE.TREND;
-                Recording.Settings = Parent.SimulatorItems.TrendsSettings.GetCopy();
-                Recording.StartPosition = Parent.SimulatorItems.ActuatorPosition.GetDouble();
-                Recording.Command = Parent.SimulatorItems.ControlCommand.GetDouble();
+                Recording = new SimulatorRecording((short)TrendIndex, RECORDING_TYPE.TREND, Parent.SimulatorItems);
             }
 
             TrendsSettingsClass Settings = Recording.Settings;

@@ -215,16 +215,24 @@ namespace Bluetooth_GUI
             }
         }
 
-        public static void SetControlEnableFromGUIThread(Control C, bool Enable)
+        /// <summary>
+        /// Runs the action on the thread of Asked, through Invoke when another thread calls.
+        /// </summary>
+        private static void RunOnGUIThread(Control Asked, MethodInvoker Action)
         {
-            if (C.InvokeRequired)
+            if (Asked.InvokeRequired)
             {
-                C.Invoke(new MethodInvoker(delegate { C.Enabled = Enable; }));
+                Asked.Invoke(Action);
             }
             else
             {
-                C.Enabled = Enable;
+                Action();
             }
+        }
+
+        public static void SetControlEnableFromGUIThread(Control C, bool Enable)
+        {
+            RunOnGUIThread(C, delegate { C.Enabled = Enable; });
         }
 
         /// <summary>
@@ -233,28 +241,12 @@ namespace Bluetooth_GUI
         /// </summary>
         public static void SetControlVisibleFromGUIThread(Control C, bool Visible)
         {
-            Control Gui = C.TopLevelControl ?? C;
-            if (Gui.InvokeRequired)
-            {
-                Gui.Invoke(new MethodInvoker(delegate { C.Visible = Visible; }));
-            }
-            else
-            {
-                C.Visible = Visible;
-            }
+            RunOnGUIThread(C.TopLevelControl ?? C, delegate { C.Visible = Visible; });
         }
 
         public static void SetProgressBarValueFromGUIThread(ProgressBar Bar, int Value)
         {
-            Control Gui = Bar.TopLevelControl ?? Bar;
-            if (Gui.InvokeRequired)
-            {
-                Gui.Invoke(new MethodInvoker(delegate { Bar.Value = Value; }));
-            }
-            else
-            {
-                Bar.Value = Value;
-            }
+            RunOnGUIThread(Bar.TopLevelControl ?? Bar, delegate { Bar.Value = Value; });
         }
 
         /// <summary>
