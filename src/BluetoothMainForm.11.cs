@@ -493,6 +493,14 @@ namespace Bluetooth_GUI
             }
             LCF.WriteToTextBox(SettingsUpdated.ToString() + " Settings Updated");
             LCF.SetLoading(false);
+            // The setters send nothing to the simulated device: a load that went through gives it
+            // the file's settings here.
+            if (UsingInternalSimulator == true && RetVal == ErrorCodes.NO_ERROR)
+            {
+                ConfigFile.CopyToCurrentConfig(SimulatorItems);
+                if (InternalSimulatorForm != null)
+                    InternalSimulatorForm.UpdateControlsFromValues();
+            }
             // Re-reading after the writes makes DeviceData reflect what the device actually holds
             // after the load.
             UpdateAllDeviceData();

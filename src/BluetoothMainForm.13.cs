@@ -973,6 +973,11 @@ namespace Bluetooth_GUI
             String InputVal = "";
             Point UpperLeftCorner = textBoxTrendsSignatureName.PointToScreen(Point.Empty);
 
+            if (TrendProfile == null)
+            {
+                MessageBox.Show("No Profile Loaded", Application.ProductName, MessageBoxButtons.OK);
+                return;
+            }
             DialogResult Res = GetUserInput("Profile Name", "Enter Profile Name", TrendProfile.ProfileName, ref InputVal, UpperLeftCorner.X - 150, UpperLeftCorner.Y + 50, true);
             if (Res == DialogResult.OK)
             {

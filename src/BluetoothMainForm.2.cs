@@ -391,7 +391,7 @@ namespace Bluetooth_GUI
             {
                 // The simulator path replaces DeviceData with a copy of SimulatorItems and leaves
                 // HaveStatusData as the simulator holds it.
-                DeviceData = SimulatorItems.GetCopy();
+                DeviceData = KeepDrawnLogs(SimulatorItems.GetCopy());
             }
             else if (BC.peerStream != null)
             {
@@ -425,6 +425,8 @@ namespace Bluetooth_GUI
             {
                 DeviceData = AddRandom(SimulatorItems);
                 InitCalAndConfigTextBoxTags();
+                // Read while an edit is open too: the PST tags held the replaced object.
+                InitPSTTexBoxTags();
 
                 FillInInfoFromModelData(ref DeviceData);
                 AddToOdometer(ref SimulatorItems);

@@ -993,6 +993,20 @@ namespace Bluetooth_GUI
 
 
         /// <summary>
+        /// Gives Copy, a copy of the simulated device that is to replace DeviceData, DeviceData's
+        /// error log, error totals and PST log, so that their own reads still compare the
+        /// simulator's with what they last drew, and draw them when they differ.
+        /// </summary>
+        private DeviceStorage KeepDrawnLogs(DeviceStorage Copy)
+        {
+            Copy.RunningErrorLogRaw = DeviceData.RunningErrorLogRaw;
+            Copy.RunningErrorLogFinal = DeviceData.RunningErrorLogFinal;
+            Copy.DeviceErrors = DeviceData.DeviceErrors;
+            Copy.PSTLog = DeviceData.PSTLog;
+            return Copy;
+        }
+
+        /// <summary>
         /// Return a modified copy of the device data.
         /// Used only for simulation of pilot responses.
         /// </summary>
@@ -1001,7 +1015,7 @@ namespace Bluetooth_GUI
         {
             Random RandomNumberGenerator = new Random();
             DeviceStorage DataOut = new DeviceStorage();
-            DataOut = DataIn.GetCopy();
+            DataOut = KeepDrawnLogs(DataIn.GetCopy());
 
             // Next(-2, 2) returns -2 to 1, so the position moves by -0.02 to +0.01 per call.
             DataOut.ActuatorPosition.SetDouble(DataIn.ActuatorPosition.GetDouble() + 0.01f * RandomNumberGenerator.Next(-2, 2));

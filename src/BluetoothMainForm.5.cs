@@ -34,7 +34,7 @@ namespace Bluetooth_GUI
         private string LabelSearchingText = "";
         private DeviceStorage DeviceData = new DeviceStorage();
         public TestCycleClass TestCycle = new TestCycleClass();
-        internal DeviceStorage SimulatorItems = new DeviceStorage();
+        internal DeviceStorage SimulatorItems = InternalSimulator.NewSimulatedDevice();
         private DrawingTools GraphDrawing = new DrawingTools();
         internal WaitProgressBarForm formWaitProgressBarForm = new WaitProgressBarForm();
         /// <summary>

@@ -610,6 +610,8 @@ namespace Bluetooth_GUI
 
                 }
                 CP.SetAdjustableWarningAndAlarmParameters(ref DeviceData, 4, ref Result);
+                if (UsingInternalSimulator)
+                    SimulatorItems.CalAndConfig.WarningAndAlarmParameters = DeviceData.CalAndConfig.WarningAndAlarmParameters.GetCopy();
             }
         }
 
@@ -636,6 +638,8 @@ namespace Bluetooth_GUI
 
                 }
                 CP.SetAdjustableWarningAndAlarmParameters(ref DeviceData, 3, ref Result);
+                if (UsingInternalSimulator)
+                    SimulatorItems.CalAndConfig.WarningAndAlarmParameters = DeviceData.CalAndConfig.WarningAndAlarmParameters.GetCopy();
             }
 
         }
@@ -842,7 +846,7 @@ namespace Bluetooth_GUI
             {
                 // In the simulator the device data is taken from SimulatorItems instead of being
                 // read from the device.
-                DeviceData = SimulatorItems.GetCopy();
+                DeviceData = KeepDrawnLogs(SimulatorItems.GetCopy());
                 // The PST tags held the replaced object, so they are refilled too.
                 InitPSTTexBoxTags();
             }
@@ -861,13 +865,15 @@ namespace Bluetooth_GUI
             bool IsReady = false;
             DeviceStorage OldValues = DeviceData.GetCopy();
 
-            // In the simulator nothing is read, and the limits and tags are rebuilt from the
-            // current DeviceData.
+            // In the simulator the configuration is taken from SimulatorItems. Then the limits and
+            // tags are rebuilt from the current DeviceData.
             if (!UsingInternalSimulator)
             {
                 CP.GetConfigurationParameters(ref DeviceData, ref IsReady);
                 CP.GetConfigurationSpeedDrivesRelays(ref DeviceData, ref IsReady);
             }
+            else
+                DeviceData.CalAndConfig = SimulatorItems.CalAndConfig.GetCopy();
             SetSurgeLimits();
             SetPSTSettingsLimits();
             HaveLoadedConfigData = true;

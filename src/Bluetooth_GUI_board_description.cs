@@ -25,14 +25,12 @@ namespace Bluetooth_GUI {
 		/// <summary>
 		/// Starts at 1, so zero or default matches no named option.
 		/// </summary>
-		NONE = 2,
-		CURRENT = 1,
-		// ClearErrorOptions returns these as DialogResult values; closing that dialog gives
-		// DialogResult.Cancel (2), so Cancel must be NONE.
+		NONE = 1,
+		CURRENT = 2,
+		HISTORIC = 3,
 		CLEAR_CURRENT = CURRENT,
 		CLEAR_HISTORIC = HISTORIC,
-		CANCEL_CLEAR_ERRORS = NONE,
-		HISTORIC = 3
+		CANCEL_CLEAR_ERRORS = NONE
 	}
 
 

@@ -45,6 +45,13 @@ namespace Bluetooth_GUI
             this.comboBoxLastPSTStatus = new System.Windows.Forms.ComboBox();
             this.labelDiagnosticsNames = new System.Windows.Forms.Label();
             this.labelDiagnosticsValues = new System.Windows.Forms.Label();
+            this.checkBoxPSTBoard = new System.Windows.Forms.CheckBox();
+            this.checkBoxAccumulator = new System.Windows.Forms.CheckBox();
+            this.checkBoxBoosterPump = new System.Windows.Forms.CheckBox();
+            this.checkBoxContactBoard = new System.Windows.Forms.CheckBox();
+            this.checkBoxFieldBUSCard = new System.Windows.Forms.CheckBox();
+            this.labelCSInput = new System.Windows.Forms.Label();
+            this.numericUpDownCSInput = new System.Windows.Forms.NumericUpDown();
             this.labelCalConfigNames = new System.Windows.Forms.Label();
             this.labelCalConfigValues = new System.Windows.Forms.Label();
             this.buttonRecordTrend = new System.Windows.Forms.Button();
@@ -55,6 +62,7 @@ namespace Bluetooth_GUI
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownSignalStrength)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownControlCommand)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownActuatorPosition)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownCSInput)).BeginInit();
             this.tabControlSimulator.SuspendLayout();
             this.tabPageStatus.SuspendLayout();
             this.tabPageDiagnostics.SuspendLayout();
@@ -283,21 +291,84 @@ namespace Bluetooth_GUI
             // tabPageCalConfig
             // 
             this.tabPageCalConfig.AutoScroll = true;
+            this.tabPageCalConfig.Controls.Add(this.checkBoxPSTBoard);
+            this.tabPageCalConfig.Controls.Add(this.checkBoxAccumulator);
+            this.tabPageCalConfig.Controls.Add(this.checkBoxBoosterPump);
+            this.tabPageCalConfig.Controls.Add(this.checkBoxContactBoard);
+            this.tabPageCalConfig.Controls.Add(this.checkBoxFieldBUSCard);
+            this.tabPageCalConfig.Controls.Add(this.labelCSInput);
+            this.tabPageCalConfig.Controls.Add(this.numericUpDownCSInput);
             this.tabPageCalConfig.Controls.Add(this.labelCalConfigNames);
             this.tabPageCalConfig.Controls.Add(this.labelCalConfigValues);
             this.tabPageCalConfig.Name = "tabPageCalConfig";
             this.tabPageCalConfig.Text = "Cal / Config";
             // 
+            // checkBoxPSTBoard
+            // 
+            this.checkBoxPSTBoard.AutoSize = true;
+            this.checkBoxPSTBoard.Location = new System.Drawing.Point(8, 8);
+            this.checkBoxPSTBoard.Name = "checkBoxPSTBoard";
+            this.checkBoxPSTBoard.Text = "PST Board";
+            this.checkBoxPSTBoard.CheckedChanged += new System.EventHandler(this.checkBoxOption_CheckedChanged);
+            // 
+            // checkBoxAccumulator
+            // 
+            this.checkBoxAccumulator.AutoSize = true;
+            this.checkBoxAccumulator.Location = new System.Drawing.Point(150, 8);
+            this.checkBoxAccumulator.Name = "checkBoxAccumulator";
+            this.checkBoxAccumulator.Text = "Accumulator";
+            this.checkBoxAccumulator.CheckedChanged += new System.EventHandler(this.checkBoxOption_CheckedChanged);
+            // 
+            // checkBoxBoosterPump
+            // 
+            this.checkBoxBoosterPump.AutoSize = true;
+            this.checkBoxBoosterPump.Location = new System.Drawing.Point(300, 8);
+            this.checkBoxBoosterPump.Name = "checkBoxBoosterPump";
+            this.checkBoxBoosterPump.Text = "Booster Pump";
+            this.checkBoxBoosterPump.CheckedChanged += new System.EventHandler(this.checkBoxOption_CheckedChanged);
+            // 
+            // checkBoxContactBoard
+            // 
+            this.checkBoxContactBoard.AutoSize = true;
+            this.checkBoxContactBoard.Location = new System.Drawing.Point(8, 34);
+            this.checkBoxContactBoard.Name = "checkBoxContactBoard";
+            this.checkBoxContactBoard.Text = "Contact Board";
+            this.checkBoxContactBoard.CheckedChanged += new System.EventHandler(this.checkBoxOption_CheckedChanged);
+            // 
+            // checkBoxFieldBUSCard
+            // 
+            this.checkBoxFieldBUSCard.AutoSize = true;
+            this.checkBoxFieldBUSCard.Location = new System.Drawing.Point(150, 34);
+            this.checkBoxFieldBUSCard.Name = "checkBoxFieldBUSCard";
+            this.checkBoxFieldBUSCard.Text = "Fieldbus Card";
+            this.checkBoxFieldBUSCard.CheckedChanged += new System.EventHandler(this.checkBoxOption_CheckedChanged);
+            // 
+            // labelCSInput
+            // 
+            this.labelCSInput.AutoSize = true;
+            this.labelCSInput.Location = new System.Drawing.Point(8, 64);
+            this.labelCSInput.Name = "labelCSInput";
+            this.labelCSInput.Text = "Control Signal Input mA";
+            // 
+            // numericUpDownCSInput
+            // 
+            this.numericUpDownCSInput.DecimalPlaces = 2;
+            this.numericUpDownCSInput.Location = new System.Drawing.Point(230, 62);
+            this.numericUpDownCSInput.Maximum = new decimal(new int[] { 25, 0, 0, 0 });
+            this.numericUpDownCSInput.Name = "numericUpDownCSInput";
+            this.numericUpDownCSInput.Size = new System.Drawing.Size(90, 22);
+            this.numericUpDownCSInput.ValueChanged += new System.EventHandler(this.numericUpDownCSInput_ValueChanged);
+            // 
             // labelCalConfigNames
             // 
             this.labelCalConfigNames.AutoSize = true;
-            this.labelCalConfigNames.Location = new System.Drawing.Point(8, 8);
+            this.labelCalConfigNames.Location = new System.Drawing.Point(8, 96);
             this.labelCalConfigNames.Name = "labelCalConfigNames";
             // 
             // labelCalConfigValues
             // 
             this.labelCalConfigValues.AutoSize = true;
-            this.labelCalConfigValues.Location = new System.Drawing.Point(230, 8);
+            this.labelCalConfigValues.Location = new System.Drawing.Point(230, 96);
             this.labelCalConfigValues.Name = "labelCalConfigValues";
             // 
             // tabPageTrends
@@ -363,6 +434,7 @@ namespace Bluetooth_GUI
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownSignalStrength)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownControlCommand)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownActuatorPosition)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownCSInput)).EndInit();
             this.tabPageStatus.ResumeLayout(false);
             this.tabPageStatus.PerformLayout();
             this.tabPageDiagnostics.ResumeLayout(false);
@@ -405,6 +477,13 @@ namespace Bluetooth_GUI
         private System.Windows.Forms.ComboBox comboBoxLastPSTStatus;
         private System.Windows.Forms.Label labelDiagnosticsNames;
         private System.Windows.Forms.Label labelDiagnosticsValues;
+        private System.Windows.Forms.CheckBox checkBoxPSTBoard;
+        private System.Windows.Forms.CheckBox checkBoxAccumulator;
+        private System.Windows.Forms.CheckBox checkBoxBoosterPump;
+        private System.Windows.Forms.CheckBox checkBoxContactBoard;
+        private System.Windows.Forms.CheckBox checkBoxFieldBUSCard;
+        private System.Windows.Forms.Label labelCSInput;
+        private System.Windows.Forms.NumericUpDown numericUpDownCSInput;
         private System.Windows.Forms.Label labelCalConfigNames;
         private System.Windows.Forms.Label labelCalConfigValues;
         private System.Windows.Forms.Button buttonRecordTrend;

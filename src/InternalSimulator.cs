@@ -57,6 +57,37 @@ namespace Bluetooth_GUI
             FillComboFromEnum(comboBoxLastPSTStatus, typeof(PST_STATUS));
         }
 
+        /// <summary>
+        /// The simulated device before anything is saved to SimulatorSettings: a fitted linear
+        /// actuator with its model and stroke, on its main feedback, a calibrated transmitter and
+        /// 4-20 mA input, an analog control signal, and a listed value in each configuration list.
+        /// </summary>
+        public static DeviceStorage NewSimulatedDevice()
+        {
+            DeviceStorage Items = new DeviceStorage();
+            CalAndConfigClass CalAndConfig = Items.CalAndConfig;
+
+            Items.Model_ID = "X3L2000-12-C-P";
+            Items.FeedbackType = FEEDBACK_TYPE.MAIN;
+            Items.StrokeLimitDrivenDeviceMechanicalTravel.Value.SetDouble(12);
+            CalAndConfig.StrokeLimitPrimary.PositionHigh.SetDouble(100);
+            CalAndConfig.CalPositionTransmitter.FactoryCalTransmitterLow.Value = 400;
+            CalAndConfig.CalPositionTransmitter.FactoryCalTransmitterHigh.Value = 64000;
+            Items.PositionTransmitter.SetRawVal(400);
+            CalAndConfig.AnalogInput.SignalLow.Value.SetDouble(4);
+            CalAndConfig.AnalogInput.SignalHigh.Value.SetDouble(20);
+            CalAndConfig.AnalogInput.CurrentCSInput.SetDouble(4);
+
+            CalAndConfig.ControlSignal = CONTROL_SIGNAL_TYPE.ANALOG;
+            CalAndConfig.PowerUpMode = POWER_UP_TYPE.LAST;
+            CalAndConfig.Failsafe = FAILSAFE_TYPE.IN_PLACE;
+            CalAndConfig.BumplessTransfer = ON_OFF_TYPE.OFF;
+            CalAndConfig.MinimumModulating = ON_OFF_TYPE.OFF;
+            CalAndConfig.SolinoidSeat = ON_OFF_TYPE.OFF;
+            CalAndConfig.ConfigDrives.PowerFail = DRIVES_POWER_FAIL.ACCUMULATOR;
+            return Items;
+        }
+
         private void FillComboFromEnum(ComboBox Combo, Type EnumType)
         {
             Combo.Items.AddRange(Enum.GetValues(EnumType).Cast<object>().ToArray());
@@ -101,6 +132,12 @@ namespace Bluetooth_GUI
             comboBoxSubmodeAuto.SelectedItem = Items.OperationalSubmodeAuto;
             comboBoxSubmodeManual.SelectedItem = Items.OperationalSubmodeManual;
             comboBoxLastPSTStatus.SelectedItem = Items.LastPSTStatus;
+            checkBoxPSTBoard.Checked = Items.CalAndConfig.PSTAvailable;
+            checkBoxAccumulator.Checked = Items.CalAndConfig.Accumulator;
+            checkBoxBoosterPump.Checked = Items.CalAndConfig.BoosterPump;
+            checkBoxContactBoard.Checked = Items.CalAndConfig.ContactBoard;
+            checkBoxFieldBUSCard.Checked = Items.CalAndConfig.FieldBUSCard;
+            numericUpDownCSInput.Value = Math.Max(numericUpDownCSInput.Minimum, Math.Min(numericUpDownCSInput.Maximum, (decimal)Items.CalAndConfig.AnalogInput.CurrentCSInput.GetDouble()));
             if (Items.ActiveErrors.ErrorList.Count > 0)
                 comboBoxActiveError.SelectedItem = Items.ActiveErrors.ErrorList[0].DeviceErrorCode;
             else
@@ -226,11 +263,47 @@ namespace Bluetooth_GUI
             UpdateLabels();
         }
 
+        /// <summary>
+        /// The hardware fitted and the wiring: the installed options and the control signal input.
+        /// </summary>
+        private void checkBoxOption_CheckedChanged(object sender, EventArgs e)
+        {
+            if (UpdatingControls)
+                return;
+            CalAndConfigClass CalAndConfig = Parent.SimulatorItems.CalAndConfig;
+            CalAndConfig.PSTAvailable = checkBoxPSTBoard.Checked;
+            CalAndConfig.Accumulator = checkBoxAccumulator.Checked;
+            CalAndConfig.BoosterPump = checkBoxBoosterPump.Checked;
+            CalAndConfig.ContactBoard = checkBoxContactBoard.Checked;
+            CalAndConfig.FieldBUSCard = checkBoxFieldBUSCard.Checked;
+            UpdateLabels();
+        }
+
+        private void numericUpDownCSInput_ValueChanged(object sender, EventArgs e)
+        {
+            if (UpdatingControls)
+                return;
+            Parent.SimulatorItems.CalAndConfig.AnalogInput.CurrentCSInput.SetDouble((double)numericUpDownCSInput.Value);
+            UpdateLabels();
+        }
+
+        /// <summary>
+        /// A passed or failed PST is logged first, as the newest event, with its time, trigger NONE,
+        /// the PST time setting and target. The log is replaced, not changed in place, as the main
+        /// form's threads read it.
+        /// </summary>
         private void comboBoxLastPSTStatus_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (UpdatingControls || comboBoxLastPSTStatus.SelectedItem == null)
                 return;
-            Parent.SimulatorItems.LastPSTStatus = (PST_STATUS)comboBoxLastPSTStatus.SelectedItem;
+            DeviceStorage Items = Parent.SimulatorItems;
+            Items.LastPSTStatus = (PST_STATUS)comboBoxLastPSTStatus.SelectedItem;
+            if (Items.LastPSTStatus == PST_STATUS.PASS || Items.LastPSTStatus == PST_STATUS.FAIL)
+            {
+                PSTLogClass Log = Items.PSTLog.GetCopy();
+                Log.PSTEventList.Insert(0, new PSTEventClass(Items.LastPSTStatus, PST_TRIGGER.NONE, Items.PSTSettings.Time.Value * 10, Items.PSTSettings.Target.Value.RawVal, DateTime.Now + Items.DateTimeDiff));
+                Items.PSTLog = Log;
+            }
             UpdateLabels();
         }
 
@@ -241,17 +314,32 @@ namespace Bluetooth_GUI
 
             DEVICE_ERROR_CODES Code = (DEVICE_ERROR_CODES)comboBoxActiveError.SelectedItem;
             DeviceErrorsClass ActiveErrors = new DeviceErrorsClass();
+            DeviceStorage Items = Parent.SimulatorItems;
+            DeviceRunningErrorLogRawClass Log = Items.RunningErrorLogRaw.GetCopy();
+            DateTime Now = DateTime.Now + Items.DateTimeDiff;
+
+            // The error that stops being active is logged CLEARED; a new one is logged SET and
+            // counted in both its totals. Log and totals are replaced, not changed in place.
+            if (Items.ActiveErrors.ErrorList.Count > 0)
+                Log.Add(new DeviceRunningErrorLogItemRawClass(Items.ActiveErrors.ErrorList[0].DeviceErrorCode, Now, SET_CLEARED.CLEARED));
 
             if (Code != DEVICE_ERROR_CODES.NO_ERROR)
             {
-                DeviceErrorClass Known = Parent.SimulatorItems.DeviceErrors.ErrorList.Find(E => E.DeviceErrorCode == Code);
+                Log.Add(new DeviceRunningErrorLogItemRawClass(Code, Now, SET_CLEARED.SET));
+                DeviceErrorsClass Totals = Items.DeviceErrors.GetCopy();
+                Totals.SetCurrentTotal(Code, Totals.GetCurrentTotal(Code) + 1);
+                Totals.SetHistoricTotal(Code, Totals.GetHistoricTotal(Code) + 1);
+                Items.DeviceErrors = Totals;
+
+                DeviceErrorClass Known = Items.DeviceErrors.ErrorList.Find(E => E.DeviceErrorCode == Code);
                 ActiveErrors.ErrorList.Add(new DeviceErrorClass(Code, (Known != null) ? Known.ErrorString : Code.ToString(), 0, 0));
                 // The device keeps its last error after the error clears; reads that copy the
                 // whole simulated device (service report, calibration reads) take it from here.
-                Parent.SimulatorItems.LastError = Code;
+                Items.LastError = Code;
             }
 
-            Parent.SimulatorItems.ActiveErrors = ActiveErrors;
+            Items.RunningErrorLogRaw = Log;
+            Items.ActiveErrors = ActiveErrors;
             UpdateLabels();
         }
 

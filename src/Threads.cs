@@ -65,8 +65,7 @@ namespace Bluetooth_GUI
                 // instead.
                 if (AutoUpdtate == false)
                 {
-                    // Not with the simulator: its read replaces DeviceData under an open edit.
-                    if (ParentControl.AreWeConnected() && !ParentControl.UsingInternalSimulator)
+                    if (ParentControl.AreWeConnected())
                         Result = ParentControl.ReadActuatorStatus();
                 }
                 if (AutoUpdtate)

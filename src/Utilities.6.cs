@@ -295,8 +295,8 @@ namespace Bluetooth_GUI
         #region Misc
 
         /// <summary>
-        /// The link time in the exe's PE header. A deterministic build writes a hash there instead
-        /// (always later than the file itself), and then the exe's last write time is returned.
+        /// The link time in the exe's PE header, or the exe's last write time where the header's
+        /// value is later (a deterministic build writes a hash there, not a time).
         /// </summary>
         public static DateTime RetrieveLinkerTimestamp()
         {

@@ -348,13 +348,7 @@ namespace InTheHand.Net.Sockets
             get { return false; }
         }
 
-        public override bool CanTimeout
-        {
-            get { return true; }
-        }
-
         public override int ReadTimeout { get; set; } = Timeout.Infinite;
-        public override int WriteTimeout { get; set; } = Timeout.Infinite;
 
         public override long Length
         {

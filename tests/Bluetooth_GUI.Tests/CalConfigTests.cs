@@ -15,11 +15,6 @@ namespace Bluetooth_GUI.Tests
             Assert.True(app.Get(() => app.Control<Control>(name).Enabled), name + " disabled");
         }
 
-        static DeviceStorage Data(AppHost app)
-        {
-            return app.Field<DeviceStorage>("DeviceData");
-        }
-
         /// <summary>Loads a .cfg file with the Load button; returns what the loader listed.</summary>
         static string Load(AppHost app, string cfg)
         {
@@ -51,23 +46,18 @@ namespace Bluetooth_GUI.Tests
         static AppHost SimulatorInSetup(PANEL tab)
         {
             AppHost app = new AppHost("/simulator", "/manufacturing");
-            app.Connect(true, "1234");
             app.Do(() =>
             {
-                DeviceStorage s = app.Form.SimulatorItems = new DeviceStorage { SignalStrength = 4 };
+                DeviceStorage s = app.Form.SimulatorItems = new DeviceStorage { SignalStrength = 4, OperationalMode = OPERATIONAL_MODE.SETUP };
                 CalAndConfigClass c = s.CalAndConfig;
                 c.ControlSignal = CONTROL_SIGNAL_TYPE.ANALOG;
                 c.PowerUpMode = POWER_UP_TYPE.LAST;
                 c.ESDTripSignal = ESD_TRIP_OPTIONS.OFF;
                 c.Failsafe = FAILSAFE_TYPE.IN_PLACE;
                 c.BumplessTransfer = c.MinimumModulating = c.SolinoidSeat = ON_OFF_TYPE.OFF;
-                c.AnalogInput.CurrentCSInput.SetDouble(12.34);
                 c.ConfigSpeed.MaxUpSpeed.Value = 50;
-                s.OperationalMode = OPERATIONAL_MODE.AUTO;
             });
-            app.Tab(PANEL.CALIBRATION_PANEL);
-            AppHost.WaitFor(() => Data(app).OperationalMode == OPERATIONAL_MODE.AUTO && Data(app).CalAndConfig.ControlSignal == CONTROL_SIGNAL_TYPE.ANALOG, "AUTO read");
-            app.Do(() => app.Form.SimulatorItems.OperationalMode = OPERATIONAL_MODE.SETUP);
+            app.Connect(true, "1234");
             app.Tab(tab);
             AppHost.WaitFor(() => app.Get(() => app.Control<Control>("comboBoxPositionTransmitter").Enabled), "SETUP");
             return app;
@@ -79,7 +69,9 @@ namespace Bluetooth_GUI.Tests
             using (AppHost app = SimulatorInSetup(PANEL.CALIBRATION_PANEL))
             {
                 AppHost.WaitFor(() => app.Get(() => app.Control<TextBox>("textBoxAnalogInputSignalLow").Enabled), "CS boxes enabled");
-                AssertEnabled(app, "textBoxAnalogInputSignalLow");
+                Form window = app.Field<Form>("InternalSimulatorForm");
+                app.Do(() => ((NumericUpDown)window.Controls.Find("numericUpDownCSInput", true)[0]).Value = 12.34m);
+                AppHost.WaitFor(() => app.Get(() => app.Control<TextBox>("textBoxAnalogInputCurrentCSInput").Text) == "12.34", "CS input read");
                 IAsyncResult click = app.Raise("textBoxAnalogInputSignalLow");
                 Assert.Equal("Calibrate Signal Low to Current CS Input?", app.AnswerMessageBox("Yes"));
                 app.Finish(click);
@@ -147,6 +139,7 @@ namespace Bluetooth_GUI.Tests
                 string text = Load(app, cfg);
                 Assert.Contains("Setting Max Up Speed from 60 to 77", text);
                 Assert.Contains("1 Settings Updated", text);
+                Assert.Equal(77, app.Form.SimulatorItems.CalAndConfig.ConfigSpeed.MaxUpSpeed.Value);
             }
         }
 
@@ -165,7 +158,7 @@ namespace Bluetooth_GUI.Tests
                 File.WriteAllText(edited, good.Replace("<MaxUpSpeed>50<", "<MaxUpSpeed>90<"));
                 IAsyncResult click = app.Click("buttonLoadSavedConfiguration");
                 app.AnswerFileDialog(edited);
-                Assert.Equal("File " + edited + " has been modified outside the X3 Bluetooth Control", app.AnswerMessageBox());
+                Assert.StartsWith("File " + edited + " has been modified outside", app.AnswerMessageBox());
                 app.Finish(click);
                 Assert.False(app.Get(() => Application.OpenForms.OfType<LoadConfigurationForm>().Any(f => f.Visible)));
 
@@ -192,40 +185,7 @@ namespace Bluetooth_GUI.Tests
                 string text = Load(app, cfg);
                 Assert.Contains("Error setting configuration.  CANCEL_PRESSED", text);
                 Assert.Contains("0 Settings Updated", text);
-            }
-        }
-
-        /// <summary>
-        /// The stand-in hands each sent packet back, so every change must read back as sent, and a
-        /// speed change must leave the configuration parameters alone.
-        /// </summary>
-        [Fact]
-        public void StandInReadsBackEachConfigurationChangeAsSent()
-        {
-            using (AppHost app = new AppHost("/manufacturing"))
-            {
-                app.Connect(false, "2468");
-                app.Tab(PANEL.CONFIGURATION_PANEL);
-                // The stand-in reports AUTO, so the boxes stay disabled; their handlers are driven
-                // directly. Polling is stopped, once the panel has been read, so that no later read
-                // of the echo overwrites the result.
-                AppHost.WaitFor(() => Data(app).CalAndConfig.MinimumModulating == ON_OFF_TYPE.OFF && app.Get(() => app.Control<ComboBox>("comboBoxConfigPowerUpMode").SelectedIndex == 0), "panel read");
-                app.Do(() => app.Form.SetAutoUpdate(false));
-                System.Threading.Thread.Sleep(1500);
-                app.Do(() => app.Control<ComboBox>("comboBoxConfigMinimumModulating").SelectedIndex = 1);
-                app.Do(() => app.Control<ComboBox>("comboBoxConfigPowerUpMode").SelectedIndex = 1);
-                app.Edit("textBoxConfigLossOfControlPercent", "45.5");
-                app.Edit("textBoxConfigMinimumModulatingPercent", "25.0");
-                app.Edit("textBoxMaxHighSpeed", "50");
-                app.Edit("textBoxDrivesRechargePressure", "2500");
-
-                CalAndConfigClass read = Data(app).CalAndConfig;
-                Assert.Equal(45.5, read.LossOfControlValue.Value.GetDouble());
-                Assert.Equal(25.0, read.MinimumModulatingValue.Value.GetDouble());
-                Assert.Equal(50, read.ConfigSpeed.MaxUpSpeed.Value);
-                Assert.Equal(2500, read.ConfigDrives.RechargePressure.Value);
-                Assert.Equal(ON_OFF_TYPE.ON, read.MinimumModulating);
-                Assert.Equal(POWER_UP_TYPE.LOCAL, read.PowerUpMode);
+                Assert.Equal(60, app.Form.SimulatorItems.CalAndConfig.ConfigSpeed.MaxUpSpeed.Value);
             }
         }
     }

@@ -215,13 +215,13 @@ namespace Bluetooth_GUI.Tests
                 IAsyncResult click = app.Raise("textBoxModel");
                 Form model = app.Dialog(f => f is ModelForm, "model form");
                 Func<string, Control> find = name => model.Controls.Find(name, true)[0];
-                string[] picks = { "X3L", "2000", "12", "C: Single C", "P: None - Lock in Place" };
                 string[] boxes = { "Type", "Thrust", "Stroke", "PowerModule", "FailSafe" };
-                app.Do(() => { for (int i = 0; i < 5; i++) ((ComboBox)find("comboBox" + boxes[i])).SelectedItem = picks[i]; });
-                Assert.Equal("X3L2000-12-C-P", app.Get(() => find("labelModelNumber").Text));
+                string[] picks = app.Get(() => boxes.Select(b => { ComboBox c = (ComboBox)find("comboBox" + b); c.SelectedIndex = c.Items.Count - 1; return (string)c.SelectedItem; }).ToArray());
+                string composed = app.Get(() => find("labelModelNumber").Text);
+                Assert.Equal(picks[0] + picks[1] + "-" + picks[2] + "-" + picks[3].Split(':')[0] + "-" + picks[4].Split(':')[0], composed);
                 app.Do(() => ((Button)find("buttonOk")).PerformClick());
                 app.Finish(click);
-                Assert.Contains(app.Form.DebugLog.DebugLogQueue, line => line.StartsWith("Set Model ID:") && line.EndsWith("X3L2000-12-C-P   Response: X3L2000-12-C-P"));
+                Assert.Contains(app.Form.DebugLog.DebugLogQueue, line => line.StartsWith("Set Model ID:") && line.EndsWith(composed + "   Response: " + composed));
             }
         }
 

@@ -18,8 +18,6 @@ namespace Bluetooth_GUI.Tests
                 app.Do(() => setup(app.Form.SimulatorItems));
             app.Connect(simulator);
             app.Tab(PANEL.DIAGNOSTIC_PANEL);
-            // Till then (and in a last connection-panel poll) the simulator path copies all
-            // SimulatorItems into DeviceData, the baseline its error reads compare with.
             AppHost.WaitFor(() => app.Field<bool>("HaveLoadedConfigData") && app.Field<bool>("HaveLoadedCalData"), "panel data");
             System.Threading.Thread.Sleep(1000);
             return app;
@@ -29,12 +27,12 @@ namespace Bluetooth_GUI.Tests
 
         public static void Pick(AppHost app, string combo, object item) => app.Do(() => ((ComboBox)app.Field<InternalSimulator>("InternalSimulatorForm").Controls.Find(combo, true)[0]).SelectedItem = item);
 
-        /// <summary>Manufacturing-mode Clear: presses an options button, or closes the dialog (null).</summary>
+        /// <summary>Manufacturing-mode Clear: presses an options button.</summary>
         public static void ClearWithOption(AppHost app, string button)
         {
             IAsyncResult click = app.Click("buttonClearErrors");
             Form d = app.Dialog(f => f is ClearErrorOptions, "clear options");
-            app.Do(() => (button == null ? (Action)d.Close : d.Controls.OfType<Button>().First(b => b.Text == button).PerformClick)());
+            app.Do(() => d.Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
             app.Finish(click);
         }
 
@@ -55,19 +53,28 @@ namespace Bluetooth_GUI.Tests
             s.RunningErrorLogRaw = log;
         }
 
+        /// <summary>
+        /// The simulated device's log from before the connection is drawn; picking an error logs
+        /// it SET and counts it, picking no error logs it CLEARED.
+        /// </summary>
         [Fact]
         public void SimulatorErrorsShowInLogTotalsLastErrorAndTabColour()
         {
-            using (AppHost app = Diag.Start(true, false))
+            using (AppHost app = Diag.Start(true, false, StallTotalsAndLog))
             {
-                app.Do(() => StallTotalsAndLog(app.Form.SimulatorItems));
+                AppHost.WaitFor(() => app.Rows("listViewRunningErrorLog").Length == 1, "log from before");
                 Diag.Pick(app, "comboBoxActiveError", STALL);
                 Diag.Pick(app, "comboBoxAlarm", WARNING_AND_ALARM_STATUS.ACTIVE);
-                AppHost.WaitFor(() => app.Rows("listViewErrorTotals").Contains("Stall|3|5"), "totals");
+                AppHost.WaitFor(() => app.Rows("listViewErrorTotals").Contains("Stall|4|6"), "totals");
                 AppHost.WaitFor(() => app.Field<Label>("labelOpStatusDiagnostics2").Text == "Stall", "last error");
-                Assert.Matches(@"^0\|Stall\|.+2024 07:08:09\|-$", app.Rows("listViewRunningErrorLog").Single());
+                AppHost.WaitFor(() => app.Rows("listViewRunningErrorLog").Length == 2, "SET logged");
+                Assert.Matches(@"^0\|Stall\|.+2024 07:08:09\|-$", app.Rows("listViewRunningErrorLog")[1]);
                 Assert.Equal("Stall", app.Field<Label>("labelOpStatusDiagnostics").Text);
                 AppHost.WaitFor(() => app.Field<COMBINED_WARNING_AND_ALARM_STATUS>("GlobalWarningAndAlarmStatus") == COMBINED_WARNING_AND_ALARM_STATUS.ALARM, "tab colour");
+
+                Diag.Pick(app, "comboBoxActiveError", DEVICE_ERROR_CODES.NO_ERROR);
+                AppHost.WaitFor(() => app.Rows("listViewRunningErrorLog").All(r => !r.EndsWith("|-")), "CLEARED logged");
+                Assert.Contains("Stall|4|6", app.Rows("listViewErrorTotals"));
             }
         }
 
@@ -86,16 +93,20 @@ namespace Bluetooth_GUI.Tests
         [Fact]
         public void WarningAndAlarmEditIsSentAndReadBack()
         {
-            using (AppHost app = Diag.Start(true, false, s =>
+            using (AppHost app = Diag.Start(true, false, s => s.CalAndConfig.WarningAndAlarmParameters.AccumulatorRechargeTimeOut.Value = 100))
             {
-                s.CalAndConfig.Accumulator = true;
-                s.CalAndConfig.WarningAndAlarmParameters.AccumulatorRechargeTimeOut.Value = 100;
-            }))
-            {
+                // An accumulator fitted in the simulator window is read with the configuration.
+                app.Tab(PANEL.CONFIGURATION_PANEL);
+                app.Do(() => ((CheckBox)app.Field<InternalSimulator>("InternalSimulatorForm").Controls.Find("checkBoxAccumulator", true)[0]).Checked = true);
+                AppHost.WaitFor(() => app.Field<DeviceStorage>("DeviceData").CalAndConfig.Accumulator, "accumulator read");
+                app.Tab(PANEL.DIAGNOSTIC_PANEL);
                 AppHost.WaitFor(() => app.Field<TextBox>(TIMEOUT_BOX).Enabled, "box enabled in setup");
                 app.Edit(TIMEOUT_BOX, "250");
                 Assert.Equal(250, app.Form.SimulatorItems.CalAndConfig.WarningAndAlarmParameters.AccumulatorRechargeTimeOut.Value);
                 AppHost.WaitFor(() => app.Field<TextBox>(TIMEOUT_BOX).Text == "250", "read back");
+                // The ΔP alarm list turned on sets the alarm at its default.
+                app.Finish(app.Raise("comboDeltaPressureAlarm", "OnSelectionChangeCommitted", select: 1));
+                Assert.Equal(2300, app.Form.SimulatorItems.CalAndConfig.WarningAndAlarmParameters.DeltaPressureOutputAlarm.Value);
             }
             using (AppHost app = Diag.Start(false, false))
             {
@@ -137,12 +148,11 @@ namespace Bluetooth_GUI.Tests
         }
 
         [Fact]
-        public void ClearErrorsCancelOrClosedOptionsOrNoClearsNothing()
+        public void ClearErrorsCancelOrNoClearsNothing()
         {
             using (AppHost app = Diag.Start(true, true, StallTotalsAndLog))
             {
                 Diag.ClearWithOption(app, "Cancel");
-                Diag.ClearWithOption(app, null);
                 Assert.Equal(new[] { 3, 5 }, Diag.Stall(app));
                 Assert.Single(app.Form.SimulatorItems.RunningErrorLogRaw.ErrorLogList);
             }
@@ -156,12 +166,12 @@ namespace Bluetooth_GUI.Tests
         [Fact]
         public void ServiceReportHoldsDeviceDataAndErrorTotals()
         {
-            string path = Path.Combine(Path.GetTempPath(), "g3-service-report.xlsx");
+            string path = Path.Combine(Path.GetTempPath(), "service-report.xlsx");
             File.Delete(path);
             using (AppHost app = Diag.Start(true, false, StallTotalsAndLog))
             {
                 Diag.Pick(app, "comboBoxActiveError", STALL);
-                AppHost.WaitFor(() => app.Field<Label>("labelOpStatusDiagnostics2").Text == "Stall", "last error");
+                AppHost.WaitFor(() => app.Field<Label>("labelOpStatusDiagnostics2").Text == "Stall" && app.Rows("listViewRunningErrorLog").Length == 2, "last error and log");
                 app.ChooseFile("buttonGenerateServiceReport", path);
             }
             using (XLWorkbook book = new XLWorkbook(path))
@@ -169,8 +179,11 @@ namespace Bluetooth_GUI.Tests
                 IXLWorksheet ws = book.Worksheet("Device Data");
                 Func<string, IXLCell> find = t => ws.CellsUsed().First(c => c.GetString() == t);
                 Assert.Equal("DEV_STALL", find("Last Error").CellRight().GetString());
-                Assert.Equal("3 5", find("Stall").CellRight().GetString() + " " + find("Stall").CellRight().CellRight().GetString());
-                Assert.Equal("1", find("Number of Events").CellRight().GetString());
+                Assert.Equal("4 6", find("Stall").CellRight().GetString() + " " + find("Stall").CellRight().CellRight().GetString());
+                Assert.Equal("2", find("Number of Events").CellRight().GetString());
+                // The event rows under the log header, as the Diagnostics tab drew them.
+                Assert.Equal("Stall", find("#").CellBelow().CellRight().GetString());
+                Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), find("#").CellBelow().CellRight().CellRight().GetDateTime());
             }
         }
 

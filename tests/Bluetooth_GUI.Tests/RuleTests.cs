@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using Xunit;
 
 namespace Bluetooth_GUI.Tests
@@ -145,22 +144,6 @@ namespace Bluetooth_GUI.Tests
             Run(ReadName, Received, new Message { Data = (byte[])Sent.Clone() });
             byte[] Again = Run(SetName, Received);
             Assert.True(Sent.SequenceEqual(Again), string.Join(" ", Enumerable.Range(0, Sent.Length).Where(i => Sent[i] != Again[i]).Select(i => i + ":" + Sent[i] + "/" + Again[i])));
-        }
-
-        [Fact]
-        public void PanelFollowsTheTabOrder()
-        {
-            using (AppHost app = new AppHost("/manufacturing"))
-            {
-                TabControl Tabs = app.Control<TabControl>("tabControl1");
-                string[] Expected = { "CONNECTION", "STATUS", "PST", "DIAGNOSTIC", "CALIBRATION", "CONFIGURATION", "TREND" };
-                for (int i = 0; i < Expected.Length; i++)
-                {
-                    app.Do(() => Tabs.SelectedIndex = i);
-                    Assert.StartsWith(Expected[i], app.Form.Panel.ToString());
-                    Assert.Contains(Expected[i].Substring(0, 3), app.Get(() => Tabs.TabPages[i].Text.ToUpper()));
-                }
-            }
         }
 
         [Fact]

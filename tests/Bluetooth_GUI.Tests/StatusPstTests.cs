@@ -68,9 +68,10 @@ namespace Bluetooth_GUI.Tests
 
         static void PstInSetup(AppHost app)
         {
+            Form sim = app.Field<Form>("InternalSimulatorForm");
             app.Do(() =>
             {
-                app.Form.SimulatorItems.CalAndConfig.PSTAvailable = true;   // a PST board, trigger Auto
+                ((CheckBox)sim.Controls.Find("checkBoxPSTBoard", true)[0]).Checked = true;   // a PST board, trigger Auto
                 app.Form.SimulatorItems.PSTSettings.PstTrigger = PstTrigerType.Auto;
             });
             app.Tab(PANEL.PST_PANEL);
@@ -99,6 +100,45 @@ namespace Bluetooth_GUI.Tests
                 Assert.Equal(PstTrigerType.ContactPoweredAuto, s.PstTrigger);
                 Assert.Equal(3, s.IncrementValue.Value.RawVal);
                 Assert.Equal(0, s.OffPoint.Value.RawVal);
+            }
+        }
+
+        [Fact]
+        public void SimulatorPstResultsAreLoggedNewestFirstWithTimeAndTarget()
+        {
+            using (AppHost app = Start(true))
+            {
+                PstInSetup(app);
+                app.Edit("textBoxPSTTime", "45");
+                foreach (PST_STATUS status in new[] { PST_STATUS.FAIL, PST_STATUS.PASS, PST_STATUS.IDLE })
+                    Diag.Pick(app, "comboBoxLastPSTStatus", status);
+                WaitText(app, "groupBoxPSTLog", t => t == "PST Log - 2 Events");
+                string[] rows = app.Rows("listViewPSTLog");
+                Assert.StartsWith("2|Pass|None|45.0|75.0|", rows[0]);
+                Assert.StartsWith("1|Fail|None|45.0|75.0|", rows[1]);
+            }
+        }
+
+        [Fact]
+        public void FreshSimulatedDeviceShowsTransmitterTravelAndEveryConfigurationList()
+        {
+            using (AppHost app = Start(true))
+            {
+                app.Tab(PANEL.STATUS_PANEL);
+                WaitText(app, "textBoxPositionTransmitter", t => t != "");
+                Assert.DoesNotContain("NaN", app.Text("textBoxPositionTransmitter"));
+                app.Tab(PANEL.CALIBRATION_PANEL);
+                WaitText(app, "textBoxDrivenDeviceMechanicalTravel", t => t.EndsWith(" in"));
+                Assert.NotEqual("0.00 in", app.Text("textBoxDrivenDeviceMechanicalTravel"));
+
+                app.Tab(PANEL.CONFIGURATION_PANEL);
+                string[] lists = { "comboBoxConfigControlSignal", "comboBoxConfigPowerUpMode", "comboBoxESDTripSignal", "comboBoxFailsafe", "comboBoxConfigBumplessTransfer", "comboBoxConfigMinimumModulating", "comboBoxConfigSolinoidSeat", "comboBoxTwoSpeed" };
+                AppHost.WaitFor(() => app.Get(() => lists.All(n => app.Control<ComboBox>(n).SelectedIndex >= 0)), "every list set");
+                // A pick stays once no list is blank.
+                app.Do(() => app.Control<ComboBox>("comboBoxConfigPowerUpMode").SelectedIndex = 1);
+                Thread.Sleep(1500);
+                Assert.Equal(POWER_UP_TYPE.LOCAL, app.Form.SimulatorItems.CalAndConfig.PowerUpMode);
+                Assert.Equal(1, app.Get(() => app.Control<ComboBox>("comboBoxConfigPowerUpMode").SelectedIndex));
             }
         }
 
@@ -163,7 +203,7 @@ namespace Bluetooth_GUI.Tests
         [Fact]
         public void SimulatorPstLogIsClearedAndExportedToXlsxAndCsv()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "g2-pst-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "pst-export-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             using (AppHost app = Start(true))
             {

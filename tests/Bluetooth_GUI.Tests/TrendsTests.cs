@@ -128,9 +128,14 @@ namespace Bluetooth_GUI.Tests
                     app.OpenTrendsTab();
                     app.Do(() => app.Control<ComboBox>("comboBoxRecordingType").SelectedIndex = 2);
                     Assert.StartsWith("No Profile Loaded", app.Confirm("buttonProfileRecord"));
+                    IAsyncResult click = app.Raise("textBoxProfileName");
+                    Assert.Equal("No Profile Loaded", app.AnswerMessageBox());
+                    app.Finish(click);
 
                     app.ChooseFile("buttonLoadProfile", file);
                     Assert.Equal(Path.GetFileNameWithoutExtension(file).Substring(0, 32), app.Text("textBoxProfileName"));
+                    app.Edit("textBoxProfileName", "Valve 7");
+                    Assert.Equal("Valve 7", app.Text("textBoxProfileName"));
                     Assert.EndsWith("\r\n100\r\n3", app.Get(() => app.Control<Label>("labelProfile2").Text));
                 }
             }
