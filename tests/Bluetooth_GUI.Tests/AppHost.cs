@@ -93,6 +93,13 @@ namespace Bluetooth_GUI.Tests
             return found;
         }
 
+        /// <summary>A control of the simulator window, which opens on connecting to the simulator.</summary>
+        public T Simulator<T>(string name) where T : Control
+        {
+            InternalSimulator window = Field<InternalSimulator>("InternalSimulatorForm");
+            return Get(() => (T)window.Controls.Find(name, true).Single());
+        }
+
         public string Text(string name)
         {
             return Get(() => Control<Control>(name).Text);

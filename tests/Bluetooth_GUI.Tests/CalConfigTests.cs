@@ -69,8 +69,8 @@ namespace Bluetooth_GUI.Tests
             using (AppHost app = SimulatorInSetup(PANEL.CALIBRATION_PANEL))
             {
                 AppHost.WaitFor(() => app.Get(() => app.Control<TextBox>("textBoxAnalogInputSignalLow").Enabled), "CS boxes enabled");
-                Form window = app.Field<Form>("InternalSimulatorForm");
-                app.Do(() => ((NumericUpDown)window.Controls.Find("numericUpDownCSInput", true)[0]).Value = 12.34m);
+                NumericUpDown csInput = app.Simulator<NumericUpDown>("numericUpDownCSInput");
+                app.Do(() => csInput.Value = 12.34m);
                 AppHost.WaitFor(() => app.Get(() => app.Control<TextBox>("textBoxAnalogInputCurrentCSInput").Text) == "12.34", "CS input read");
                 IAsyncResult click = app.Raise("textBoxAnalogInputSignalLow");
                 Assert.Equal("Calibrate Signal Low to Current CS Input?", app.AnswerMessageBox("Yes"));
@@ -107,9 +107,8 @@ namespace Bluetooth_GUI.Tests
                 Assert.Equal(POWER_UP_TYPE.LOCAL, app.Form.SimulatorItems.CalAndConfig.PowerUpMode);
                 Assert.Equal(80, app.Form.SimulatorItems.CalAndConfig.ConfigSpeed.MaxUpSpeed.Value);
                 // The simulator window shows the changed values too.
-                Form sim = app.Field<Form>("InternalSimulatorForm");
-                string[] names = app.Get(() => sim.Controls.Find("labelCalConfigNames", true)[0].Text).Split('\n');
-                AppHost.WaitFor(() => app.Get(() => sim.Controls.Find("labelCalConfigValues", true)[0].Text).Split('\n') is string[] values
+                string[] names = app.Get(() => app.Simulator<Label>("labelCalConfigNames").Text).Split('\n');
+                AppHost.WaitFor(() => app.Get(() => app.Simulator<Label>("labelCalConfigValues").Text).Split('\n') is string[] values
                     && values[Array.IndexOf(names, "Power Up Mode")] == "LOCAL" && values[Array.IndexOf(names, "Max Hi Speed")].StartsWith("80 "), "simulator window");
             }
         }

@@ -25,7 +25,11 @@ namespace Bluetooth_GUI.Tests
 
         public static int[] Stall(AppHost app) => app.Get(() => new[] { app.Form.SimulatorItems.DeviceErrors.GetCurrentTotal(DEVICE_ERROR_CODES.DEV_STALL), app.Form.SimulatorItems.DeviceErrors.GetHistoricTotal(DEVICE_ERROR_CODES.DEV_STALL) });
 
-        public static void Pick(AppHost app, string combo, object item) => app.Do(() => ((ComboBox)app.Field<InternalSimulator>("InternalSimulatorForm").Controls.Find(combo, true)[0]).SelectedItem = item);
+        public static void Pick(AppHost app, string combo, object item)
+        {
+            ComboBox list = app.Simulator<ComboBox>(combo);
+            app.Do(() => list.SelectedItem = item);
+        }
 
         /// <summary>Manufacturing-mode Clear: presses an options button.</summary>
         public static void ClearWithOption(AppHost app, string button)
@@ -97,7 +101,8 @@ namespace Bluetooth_GUI.Tests
             {
                 // An accumulator fitted in the simulator window is read with the configuration.
                 app.Tab(PANEL.CONFIGURATION_PANEL);
-                app.Do(() => ((CheckBox)app.Field<InternalSimulator>("InternalSimulatorForm").Controls.Find("checkBoxAccumulator", true)[0]).Checked = true);
+                CheckBox accumulator = app.Simulator<CheckBox>("checkBoxAccumulator");
+                app.Do(() => accumulator.Checked = true);
                 AppHost.WaitFor(() => app.Field<DeviceStorage>("DeviceData").CalAndConfig.Accumulator, "accumulator read");
                 app.Tab(PANEL.DIAGNOSTIC_PANEL);
                 AppHost.WaitFor(() => app.Field<TextBox>(TIMEOUT_BOX).Enabled, "box enabled in setup");

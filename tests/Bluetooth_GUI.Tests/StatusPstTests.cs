@@ -31,11 +31,12 @@ namespace Bluetooth_GUI.Tests
         {
             using (AppHost app = Start(true))
             {
-                Form sim = app.Field<Form>("InternalSimulatorForm");
+                NumericUpDown command = app.Simulator<NumericUpDown>("numericUpDownControlCommand");
+                NumericUpDown position = app.Simulator<NumericUpDown>("numericUpDownActuatorPosition");
                 app.Do(() =>
                 {
-                    ((NumericUpDown)sim.Controls.Find("numericUpDownControlCommand", true)[0]).Value = 40;
-                    ((NumericUpDown)sim.Controls.Find("numericUpDownActuatorPosition", true)[0]).Value = 55;
+                    command.Value = 40;
+                    position.Value = 55;
                     app.Form.SimulatorItems.OdometerMotorStarts = 50000;
                 });
                 app.Tab(PANEL.STATUS_PANEL);
@@ -68,10 +69,10 @@ namespace Bluetooth_GUI.Tests
 
         static void PstInSetup(AppHost app)
         {
-            Form sim = app.Field<Form>("InternalSimulatorForm");
+            CheckBox pstBoard = app.Simulator<CheckBox>("checkBoxPSTBoard");
             app.Do(() =>
             {
-                ((CheckBox)sim.Controls.Find("checkBoxPSTBoard", true)[0]).Checked = true;   // a PST board, trigger Auto
+                pstBoard.Checked = true;   // a PST board, trigger Auto
                 app.Form.SimulatorItems.PSTSettings.PstTrigger = PstTrigerType.Auto;
             });
             app.Tab(PANEL.PST_PANEL);

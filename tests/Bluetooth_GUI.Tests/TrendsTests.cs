@@ -28,8 +28,8 @@ namespace Bluetooth_GUI.Tests
         /// <summary>Clicks a button on the simulator window's Trends tab (shown with the main form's).</summary>
         public static void SimulatorButton(this AppHost app, string name)
         {
-            InternalSimulator simulator = app.Field<InternalSimulator>("InternalSimulatorForm");
-            app.Do(() => ((Button)simulator.Controls.Find(name, true).Single()).PerformClick());
+            Button button = app.Simulator<Button>(name);
+            app.Do(button.PerformClick);
         }
 
         /// <summary>Selects a row of the saved trends and clicks the list, as a user picks a trend.</summary>
