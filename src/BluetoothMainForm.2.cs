@@ -425,8 +425,11 @@ namespace Bluetooth_GUI
             {
                 DeviceData = AddRandom(SimulatorItems);
                 InitCalAndConfigTextBoxTags();
-                // Read while an edit is open too: the PST tags held the replaced object.
+                // Read while an edit is open too: the PST, Diagnostics and Trends tags held the
+                // replaced object.
                 InitPSTTexBoxTags();
+                InitDiagnosticTexBoxTags();
+                InitTrendsTexBoxTags();
 
                 FillInInfoFromModelData(ref DeviceData);
                 AddToOdometer(ref SimulatorItems);

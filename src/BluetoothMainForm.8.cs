@@ -847,8 +847,10 @@ namespace Bluetooth_GUI
                 // In the simulator the device data is taken from SimulatorItems instead of being
                 // read from the device.
                 DeviceData = KeepDrawnLogs(SimulatorItems.GetCopy());
-                // The PST tags held the replaced object, so they are refilled too.
+                // The PST tags held the replaced object, so they are refilled too, and the model's
+                // travel range is filled in as in the other simulator reads.
                 InitPSTTexBoxTags();
+                FillInInfoFromModelData(ref DeviceData);
             }
             else
             {

@@ -50,6 +50,7 @@ namespace Bluetooth_GUI
             this.checkBoxBoosterPump = new System.Windows.Forms.CheckBox();
             this.checkBoxContactBoard = new System.Windows.Forms.CheckBox();
             this.checkBoxFieldBUSCard = new System.Windows.Forms.CheckBox();
+            this.checkBoxDeltaPressureSensors = new System.Windows.Forms.CheckBox();
             this.labelCSInput = new System.Windows.Forms.Label();
             this.numericUpDownCSInput = new System.Windows.Forms.NumericUpDown();
             this.labelCalConfigNames = new System.Windows.Forms.Label();
@@ -296,6 +297,7 @@ namespace Bluetooth_GUI
             this.tabPageCalConfig.Controls.Add(this.checkBoxBoosterPump);
             this.tabPageCalConfig.Controls.Add(this.checkBoxContactBoard);
             this.tabPageCalConfig.Controls.Add(this.checkBoxFieldBUSCard);
+            this.tabPageCalConfig.Controls.Add(this.checkBoxDeltaPressureSensors);
             this.tabPageCalConfig.Controls.Add(this.labelCSInput);
             this.tabPageCalConfig.Controls.Add(this.numericUpDownCSInput);
             this.tabPageCalConfig.Controls.Add(this.labelCalConfigNames);
@@ -342,6 +344,14 @@ namespace Bluetooth_GUI
             this.checkBoxFieldBUSCard.Name = "checkBoxFieldBUSCard";
             this.checkBoxFieldBUSCard.Text = "Fieldbus Card";
             this.checkBoxFieldBUSCard.CheckedChanged += new System.EventHandler(this.checkBoxOption_CheckedChanged);
+            // 
+            // checkBoxDeltaPressureSensors
+            // 
+            this.checkBoxDeltaPressureSensors.AutoSize = true;
+            this.checkBoxDeltaPressureSensors.Location = new System.Drawing.Point(300, 34);
+            this.checkBoxDeltaPressureSensors.Name = "checkBoxDeltaPressureSensors";
+            this.checkBoxDeltaPressureSensors.Text = "Delta Pressure Sensors";
+            this.checkBoxDeltaPressureSensors.CheckedChanged += new System.EventHandler(this.checkBoxOption_CheckedChanged);
             // 
             // labelCSInput
             // 
@@ -482,6 +492,7 @@ namespace Bluetooth_GUI
         private System.Windows.Forms.CheckBox checkBoxBoosterPump;
         private System.Windows.Forms.CheckBox checkBoxContactBoard;
         private System.Windows.Forms.CheckBox checkBoxFieldBUSCard;
+        private System.Windows.Forms.CheckBox checkBoxDeltaPressureSensors;
         private System.Windows.Forms.Label labelCSInput;
         private System.Windows.Forms.NumericUpDown numericUpDownCSInput;
         private System.Windows.Forms.Label labelCalConfigNames;

@@ -85,6 +85,10 @@ namespace Bluetooth_GUI
             CalAndConfig.MinimumModulating = ON_OFF_TYPE.OFF;
             CalAndConfig.SolinoidSeat = ON_OFF_TYPE.OFF;
             CalAndConfig.ConfigDrives.PowerFail = DRIVES_POWER_FAIL.ACCUMULATOR;
+            // Within the program's own limits: recharge at least warning + 200 psi, surge off
+            // point at most breakpoint - 5 %.
+            CalAndConfig.ConfigDrives.RechargePressure.Value = 2200;
+            CalAndConfig.ConfigDrives.SurgeBreakpoint.Value.SetDouble(15);
             return Items;
         }
 
@@ -137,6 +141,7 @@ namespace Bluetooth_GUI
             checkBoxBoosterPump.Checked = Items.CalAndConfig.BoosterPump;
             checkBoxContactBoard.Checked = Items.CalAndConfig.ContactBoard;
             checkBoxFieldBUSCard.Checked = Items.CalAndConfig.FieldBUSCard;
+            checkBoxDeltaPressureSensors.Checked = Items.CalAndConfig.DeltaPressureSensors;
             numericUpDownCSInput.Value = Math.Max(numericUpDownCSInput.Minimum, Math.Min(numericUpDownCSInput.Maximum, (decimal)Items.CalAndConfig.AnalogInput.CurrentCSInput.GetDouble()));
             if (Items.ActiveErrors.ErrorList.Count > 0)
                 comboBoxActiveError.SelectedItem = Items.ActiveErrors.ErrorList[0].DeviceErrorCode;
@@ -276,6 +281,7 @@ namespace Bluetooth_GUI
             CalAndConfig.BoosterPump = checkBoxBoosterPump.Checked;
             CalAndConfig.ContactBoard = checkBoxContactBoard.Checked;
             CalAndConfig.FieldBUSCard = checkBoxFieldBUSCard.Checked;
+            CalAndConfig.DeltaPressureSensors = checkBoxDeltaPressureSensors.Checked;
             UpdateLabels();
         }
 

@@ -52,6 +52,13 @@ namespace Bluetooth_GUI.Tests
             Thread.Sleep(300);
         }
 
+        /// <summary>Starts the simulator from its fresh device: the one it has before SimulatorSettings is saved.</summary>
+        public static void ForgetSimulatedDevice()
+        {
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Bluetooth_GUI"))
+                key.DeleteValue("SimulatorSettings", false);
+        }
+
         public static void WaitFor(Func<bool> condition, string what, int timeoutMs = 20000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
@@ -162,10 +169,12 @@ namespace Bluetooth_GUI.Tests
             return text;
         }
 
+        private Form InputBox() => Dialog(f => f.Controls.OfType<TextBox>().Any() && f.Controls.OfType<Button>().Any(b => b.Text == "OK"), "input box");
+
         /// <summary>Types into the next InputBox and presses OK (or Cancel).</summary>
         public string AnswerInput(string value, bool ok = true)
         {
-            Form box = Dialog(f => f.Controls.OfType<TextBox>().Any() && f.Controls.OfType<Button>().Any(b => b.Text == "OK"), "input box");
+            Form box = InputBox();
             return Get(() =>
             {
                 string prompt = box.Controls.OfType<Label>().First().Text;
@@ -175,10 +184,20 @@ namespace Bluetooth_GUI.Tests
             });
         }
 
-        /// <summary>Edits a text box as a user does: clicks it, types into the input box, OK.</summary>
+        /// <summary>
+        /// Edits a text box as a user does: clicks it, types into the input box, OK. While a number
+        /// editor has paused the panel reads, the status is still polled as a user types: with the
+        /// simulator, the box stays open until a poll has replaced the device data.
+        /// </summary>
         public void Edit(string box, string value)
         {
             IAsyncResult click = Raise(box);
+            InputBox();
+            if (Form.UsingInternalSimulator && !Form.GetAutoUpdate())
+            {
+                DeviceStorage shown = Field<DeviceStorage>("DeviceData");
+                WaitFor(() => Field<DeviceStorage>("DeviceData") != shown, "status poll");
+            }
             AnswerInput(value);
             Finish(click);
         }

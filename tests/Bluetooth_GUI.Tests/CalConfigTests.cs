@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using ClosedXML.Excel;
 using Xunit;
 
@@ -110,6 +111,30 @@ namespace Bluetooth_GUI.Tests
                 string[] names = app.Get(() => app.Simulator<Label>("labelCalConfigNames").Text).Split('\n');
                 AppHost.WaitFor(() => app.Get(() => app.Simulator<Label>("labelCalConfigValues").Text).Split('\n') is string[] values
                     && values[Array.IndexOf(names, "Power Up Mode")] == "LOCAL" && values[Array.IndexOf(names, "Max Hi Speed")].StartsWith("80 "), "simulator window");
+            }
+        }
+
+        /// <summary>The configuration file's settings for the simulated device, as XML.</summary>
+        static string Settings(AppHost app) => app.Get(() =>
+        {
+            StringWriter xml = new StringWriter();
+            new XmlSerializer(typeof(SystemConfigurationFileClass)).Serialize(xml, new SystemConfigurationFileClass(app.Form.SimulatorItems));
+            return xml.ToString();
+        });
+
+        [Fact]
+        public void EditOnTheFreshSimulatedDeviceChangesNoOtherSetting()
+        {
+            AppHost.ForgetSimulatedDevice();
+            using (AppHost app = new AppHost("/simulator"))
+            {
+                app.Connect(true);
+                app.Tab(PANEL.CONFIGURATION_PANEL);
+                AppHost.WaitFor(() => app.Get(() => app.Control<TextBox>("textBoxMaxHighSpeed").Enabled), "SETUP");
+                int speed = app.Form.SimulatorItems.CalAndConfig.ConfigSpeed.MaxUpSpeed.Value;
+                string before = Settings(app);
+                app.Edit("textBoxMaxHighSpeed", (speed + 1).ToString());
+                Assert.Equal(before.Replace("<MaxUpSpeed>" + speed + "<", "<MaxUpSpeed>" + (speed + 1) + "<"), Settings(app));
             }
         }
 

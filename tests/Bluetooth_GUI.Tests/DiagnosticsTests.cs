@@ -99,19 +99,22 @@ namespace Bluetooth_GUI.Tests
         {
             using (AppHost app = Diag.Start(true, false, s => s.CalAndConfig.WarningAndAlarmParameters.AccumulatorRechargeTimeOut.Value = 100))
             {
-                // An accumulator fitted in the simulator window is read with the configuration.
+                // An accumulator and ΔP sensors fitted in the simulator window are read with the configuration.
                 app.Tab(PANEL.CONFIGURATION_PANEL);
                 CheckBox accumulator = app.Simulator<CheckBox>("checkBoxAccumulator");
-                app.Do(() => accumulator.Checked = true);
-                AppHost.WaitFor(() => app.Field<DeviceStorage>("DeviceData").CalAndConfig.Accumulator, "accumulator read");
+                CheckBox deltaPressure = app.Simulator<CheckBox>("checkBoxDeltaPressureSensors");
+                app.Do(() => accumulator.Checked = deltaPressure.Checked = true);
+                AppHost.WaitFor(() => app.Field<DeviceStorage>("DeviceData").CalAndConfig.DeltaPressureSensors, "options read");
                 app.Tab(PANEL.DIAGNOSTIC_PANEL);
-                AppHost.WaitFor(() => app.Field<TextBox>(TIMEOUT_BOX).Enabled, "box enabled in setup");
+                AppHost.WaitFor(() => app.Field<TextBox>(TIMEOUT_BOX).Enabled && app.Field<ComboBox>("comboDeltaPressureAlarm").Enabled, "box and list enabled in setup");
                 app.Edit(TIMEOUT_BOX, "250");
                 Assert.Equal(250, app.Form.SimulatorItems.CalAndConfig.WarningAndAlarmParameters.AccumulatorRechargeTimeOut.Value);
                 AppHost.WaitFor(() => app.Field<TextBox>(TIMEOUT_BOX).Text == "250", "read back");
-                // The ΔP alarm list turned on sets the alarm at its default.
+                // The ΔP alarm list turned on sets the alarm at its default, which is then shown.
                 app.Finish(app.Raise("comboDeltaPressureAlarm", "OnSelectionChangeCommitted", select: 1));
                 Assert.Equal(2300, app.Form.SimulatorItems.CalAndConfig.WarningAndAlarmParameters.DeltaPressureOutputAlarm.Value);
+                AppHost.WaitFor(() => app.Field<TextBox>("textBoxDiagnosticsDeltaPressureOutputAlarm").Text == "2300", "alarm shown");
+                Assert.Equal("On", app.Get(() => app.Field<ComboBox>("comboDeltaPressureAlarm").Text));
             }
             using (AppHost app = Diag.Start(false, false))
             {

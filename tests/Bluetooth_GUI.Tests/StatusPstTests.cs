@@ -14,8 +14,7 @@ namespace Bluetooth_GUI.Tests
     {
         static AppHost Start(bool simulator)
         {
-            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Bluetooth_GUI"))
-                key.DeleteValue("SimulatorSettings", false);   // a simulated device never saved
+            AppHost.ForgetSimulatedDevice();
             AppHost app = simulator ? new AppHost("/simulator") : new AppHost();
             app.Connect(simulator);
             BluetoothMainForm.CurrentUnitsOfMeasure = UnitsOfMeasure.Imperial;   // static: may be left by another test
@@ -42,6 +41,14 @@ namespace Bluetooth_GUI.Tests
                 app.Tab(PANEL.STATUS_PANEL);
                 WaitText(app, "textBoxControlCommand", t => t == "40.0 %");
                 WaitText(app, "textBoxActuatorPosition", t => t == "55.0 %");
+                // In travel units: 55 % of the travel range that the model gives.
+                DeviceStorage model = new DeviceStorage { Model_ID = app.Form.SimulatorItems.Model_ID };
+                object[] args = { model };
+                typeof(BluetoothMainForm).GetMethod("FillInInfoFromModelData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(app.Form, args);
+                string travel = (((DeviceStorage)args[0]).TravelRange * 0.55).ToString("0.00") + " ";
+                app.Do(() => app.Control<RadioButton>("radioButtonPositionTravelUnits").Checked = true);
+                WaitText(app, "textBoxActuatorPosition", t => t.StartsWith(travel));
+                app.Do(() => app.Control<RadioButton>("radioButtonPositionPercentage").Checked = true);
                 WaitText(app, "textBoxOdomoterMotorStats", t => Count(t) >= 50000);
 
                 Assert.Equal("Reset Odometer?", app.Confirm("buttonResetOdometer", "No"));
