@@ -426,6 +426,8 @@ namespace Bluetooth_GUI
                 return;
             }
 
+            ActiveErrorCode = ActiveErrors.ErrorList[0].DeviceErrorCode;
+
 
             // The RTF group opened here is closed only at the end of the try block. Any return
             // before that leaves the box holding its previous text.

@@ -59,7 +59,7 @@ namespace Bluetooth_GUI.Tests
 
         /// <summary>
         /// The simulated device's log from before the connection is drawn; picking an error logs
-        /// it SET and counts it, picking no error logs it CLEARED.
+        /// it SET, counts it and shows its help lines, picking no error logs it CLEARED and empties the help.
         /// </summary>
         [Fact]
         public void SimulatorErrorsShowInLogTotalsLastErrorAndTabColour()
@@ -67,7 +67,13 @@ namespace Bluetooth_GUI.Tests
             using (AppHost app = Diag.Start(true, false, StallTotalsAndLog))
             {
                 AppHost.WaitFor(() => app.Rows("listViewRunningErrorLog").Length == 1, "log from before");
+                OneErrorHelpClass help = new OneErrorHelpClass(STALL);
+                help.AddHelpString("Check the valve for binding.");
+                help.AddHelpString("Check the motor wiring.");
+                app.Do(() => app.Form.ErrorHelp.Add(help));
                 Diag.Pick(app, "comboBoxActiveError", STALL);
+                RichTextBox helpBox = app.Control<RichTextBox>("textBoxErrorReport");
+                AppHost.WaitFor(() => new[] { "Stall", "Check the valve for binding.", "Check the motor wiring." }.All(app.Get(() => helpBox.Text).Contains), "help of the active error");
                 Diag.Pick(app, "comboBoxAlarm", WARNING_AND_ALARM_STATUS.ACTIVE);
                 AppHost.WaitFor(() => app.Rows("listViewErrorTotals").Contains("Stall|4|6"), "totals");
                 AppHost.WaitFor(() => app.Field<Label>("labelOpStatusDiagnostics2").Text == "Stall", "last error");
@@ -78,6 +84,7 @@ namespace Bluetooth_GUI.Tests
 
                 Diag.Pick(app, "comboBoxActiveError", DEVICE_ERROR_CODES.NO_ERROR);
                 AppHost.WaitFor(() => app.Rows("listViewRunningErrorLog").All(r => !r.EndsWith("|-")), "CLEARED logged");
+                AppHost.WaitFor(() => app.Get(() => helpBox.Text) == "", "help emptied");
                 Assert.Contains("Stall|4|6", app.Rows("listViewErrorTotals"));
             }
         }
