@@ -514,9 +514,7 @@ namespace Bluetooth_GUI
         {
             OneErrorHelpClass TempErrorHelp;
             OneErrorHelpClass ReturnErrorHelp;
-            // The fallback is built with a null help list, so a caller must check for
-            // DeviceErrorCode NO_ERROR or a null ErrorHelpList before reading the lines.
-            TempErrorHelp = new OneErrorHelpClass(DEVICE_ERROR_CODES.NO_ERROR, null); 
+            TempErrorHelp = new OneErrorHelpClass(DEVICE_ERROR_CODES.NO_ERROR); 
             foreach (OneErrorHelpClass ErrorHelp in ErrorHelpList)
             {
                 if (ErrorHelp.DeviceErrorCode == ErrorCode)

@@ -82,6 +82,9 @@ namespace Bluetooth_GUI.Tests
                 Assert.Equal("Stall", app.Field<Label>("labelOpStatusDiagnostics").Text);
                 AppHost.WaitFor(() => app.Field<COMBINED_WARNING_AND_ALARM_STATUS>("GlobalWarningAndAlarmStatus") == COMBINED_WARNING_AND_ALARM_STATUS.ALARM, "tab colour");
 
+                // An error without help lines shows its own name and none of the Stall lines.
+                Diag.Pick(app, "comboBoxActiveError", DEVICE_ERROR_CODES.DEV_PSERVO_RESOLVER);
+                AppHost.WaitFor(() => app.Get(() => helpBox.Text.Contains("Reserved") && !helpBox.Text.Contains("Check")), "name of an error without help");
                 Diag.Pick(app, "comboBoxActiveError", DEVICE_ERROR_CODES.NO_ERROR);
                 AppHost.WaitFor(() => app.Rows("listViewRunningErrorLog").All(r => !r.EndsWith("|-")), "CLEARED logged");
                 AppHost.WaitFor(() => app.Get(() => helpBox.Text) == "", "help emptied");
