@@ -381,6 +381,12 @@ namespace Bluetooth_GUI
                     else
                         peerStream.ReadTimeout = Timeout;
                     ret = peerStream.Read(BytesIn, TotalRet, BytesToRead - TotalRet);
+                    if (ret == 0)
+                    {
+                        specific = ErrorCodes.BT_CLIENT_DISCONNECTED;
+                        DebugLog.WriteToDebugLog(LOG_LEVEL.LEVEL_1, "Stream closed by peer " + specific);
+                        return specific;
+                    }
 
                     TotalRet += ret;
                 }
@@ -404,6 +410,7 @@ namespace Bluetooth_GUI
                     }
 
                     DebugLog.WriteToDebugLog(LOG_LEVEL.LEVEL_1, "Timeout Exception 1 " + specific + "\n" + te.Message + "  " + ErrorCodes.ERROR_READING_BLUETOOTH_PORT);
+                    return specific;
                 }
                 catch (Exception Exc)
                 {
