@@ -94,13 +94,16 @@ namespace Bluetooth_GUI
                 // selected and read in full.
                 if (DeviceData.SavedTrends.TrendIsRecording)
                 {
-                    int NewTrend = DeviceData.SavedTrends.RecordingTrendIndex;
+                    int NewTrend = GetTDIndexFromTrendIndex(DeviceData.SavedTrends.RecordingTrendIndex);
                     DeviceData.SavedTrends.TrendIsRecording = false;
                     DeviceData.SavedTrends.RecordingTrendIndex = 0;
                     Utilities.SetControlVisibleFromGUIThread(progressBarTrendLoading, false);
                     CurrentlyPaintedTrend = NewTrend;
                     SelectTrend(CurrentlyPaintedTrend);
-                    ReadOneCompleteTrendData(CurrentlyPaintedTrend);
+                    if (NewTrend >= 0)
+                    {
+                        ReadOneCompleteTrendData(CurrentlyPaintedTrend);
+                    }
                 }
             }
             else
@@ -623,7 +626,12 @@ namespace Bluetooth_GUI
             // Otherwise new data is drawn on top of the previous bitmap.
             if (DrawAxis)
             {
+                Bitmap OldBMP = offScreenTrendGraphBMP;
                 offScreenTrendGraphBMP = new Bitmap(panelTrendsGraph.Width, panelTrendsGraph.Height);
+                if (OldBMP != null)
+                {
+                    OldBMP.Dispose();
+                }
             }
             try
             {
@@ -647,6 +655,7 @@ namespace Bluetooth_GUI
             {
                 Zoom.DisplayedTime = Zoom.TotalTime;
             }
+            OffscreenGraphics.Dispose();
             if (Closing)
             {
                 Painting = false;
@@ -658,6 +667,7 @@ namespace Bluetooth_GUI
             {
                 SurfaceGraphics = panelTrendsGraph.CreateGraphics();
                 SurfaceGraphics.DrawImage(offScreenTrendGraphBMP, 0, 0);
+                SurfaceGraphics.Dispose();
             }
             catch
             {
