@@ -24,6 +24,7 @@ namespace Bluetooth_GUI
 
             // The graph is drawn off-screen first and then copied to the panel in one DrawImage
             // call, so the panel never shows a half-drawn graph.
+            if (offScreenActuatorPositionBMP != null) offScreenActuatorPositionBMP.Dispose();
             offScreenActuatorPositionBMP = new Bitmap(panelActuatorOutput.Width, panelActuatorOutput.Height);
             offScreenGraphic = Graphics.FromImage(offScreenActuatorPositionBMP);
             offScreenGraphic.Clear(Color.White);
@@ -35,6 +36,7 @@ namespace Bluetooth_GUI
                 panelActuatorOutput.Width, 
                 panelActuatorOutput.Height, 
                 DeviceData.OutputImpOrMetric(DeviceData.MaxActuatorOutput));
+            offScreenGraphic.Dispose();
 
             // The bitmap is still built while closing, but nothing is drawn to the panel once the
             // form is closing.
@@ -43,6 +45,7 @@ namespace Bluetooth_GUI
 
             g = panelActuatorOutput.CreateGraphics();
             g.DrawImage(offScreenActuatorPositionBMP, 0, 0);
+            g.Dispose();
         }
 
 
@@ -614,12 +617,24 @@ namespace Bluetooth_GUI
                 // Each paint is wrapped in its own semaphore, so it waits for any other holder of
                 // that semaphore before drawing.
                 OKToDrawCommandAndPositionSem.WaitOne();
-                PaintCommandAndPosition();
-                OKToDrawCommandAndPositionSem.Release();
+                try
+                {
+                    PaintCommandAndPosition();
+                }
+                finally
+                {
+                    OKToDrawCommandAndPositionSem.Release();
+                }
 
                 OKToDrawActuatorOutputSem.WaitOne();
-                PaintActuatorOutput();
-                OKToDrawActuatorOutputSem.Release();
+                try
+                {
+                    PaintActuatorOutput();
+                }
+                finally
+                {
+                    OKToDrawActuatorOutputSem.Release();
+                }
 
                 // false means this call does not invalidate the tab control; only a change in the
                 // combined status does that.
