@@ -228,7 +228,7 @@ namespace Bluetooth_GUI
                     if(!CheckForFirmwareCompatability())
                     {
                         MessageBox.Show("GUI update is required, please update to a newer version to connect.", Application.ProductName, MessageBoxButtons.OK);
-                        SetConnectionPanelForWaitForSearch();
+                        DisconnectFromDevice();
                         return;
                     }
 
@@ -243,7 +243,7 @@ namespace Bluetooth_GUI
                     {
                         MessageBox.Show("Error - No Response From Device", Application.ProductName, MessageBoxButtons.OK);
                         DebugLog.WriteToDebugLog(LOG_LEVEL.LEVEL_1, "Error - No Response From Device: " + PairResult.ToString());
-                        SetConnectionPanelForWaitForSearch();
+                        DisconnectFromDevice();
                         return;
                     }
 
@@ -1012,7 +1012,7 @@ namespace Bluetooth_GUI
             }
 
             //Correct the travel range
-            if (DeviceData.DeviceTravelType == DEVICE_TRAVEL_TYPE.LINEAR)
+            if (DeviceData.Model_ID.Substring(0, 3) == "X3L")
             {
                 // These comparisons are exact equality on doubles, so only values parsed exactly
                 // as listed are mapped. For example, 16 becomes 17.7, and any value not in the

@@ -48,6 +48,9 @@ namespace Bluetooth_GUI.Tests
                 string travel = (((DeviceStorage)args[0]).TravelRange * 0.55).ToString("0.00") + " ";
                 app.Do(() => app.Control<RadioButton>("radioButtonPositionTravelUnits").Checked = true);
                 WaitText(app, "textBoxActuatorPosition", t => t.StartsWith(travel));
+                // A rotary model's travel comes from the rotary table: 90 is shown as 105.
+                app.Do(() => app.Form.SimulatorItems.Model_ID = "X3R2000-90-C-P");
+                WaitText(app, "textBoxActuatorPosition", t => Math.Abs(double.Parse(t.Split(' ')[0]) - 105 * 0.55) < 0.1);
                 app.Do(() => app.Control<RadioButton>("radioButtonPositionPercentage").Checked = true);
                 WaitText(app, "textBoxOdomoterMotorStats", t => Count(t) >= 50000);
 
