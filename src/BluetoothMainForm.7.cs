@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Timers;
 using System.Threading;
@@ -510,15 +511,15 @@ namespace Bluetooth_GUI
             bool ValidDate = false;
             while (!ValidDate)
             {
-                DialogResult result = GetUserInput("Commissioned Date", "Enter Commissioned Date (MM/dd/yyyy)", DeviceData.Commission_Date.ToString("M/d/yyyy"), ref CommissionedDate, ControlPoint.X - 150, ControlPoint.Y + 50, false);
+                DialogResult result = GetUserInput("Commissioned Date", "Enter Commissioned Date (MM/dd/yyyy)", DeviceData.Commission_Date.ToString("M/d/yyyy", CultureInfo.InvariantCulture), ref CommissionedDate, ControlPoint.X - 150, ControlPoint.Y + 50, false);
                 if (result == DialogResult.OK)
                 {
                     try
                     {
                         ValidDate = true;
-                        // DateTime.Parse follows the current culture's date order, so the entered
-                        // text is read the same way the default text was formatted.
-                        CommissionedDateParsed = DateTime.Parse(CommissionedDate);
+                        // The invariant culture reads month before day, matching the prompt
+                        // and the way the default text was formatted.
+                        CommissionedDateParsed = DateTime.Parse(CommissionedDate, CultureInfo.InvariantCulture);
                     }
                     catch
                     {
@@ -583,15 +584,15 @@ namespace Bluetooth_GUI
             bool ValidDate = false;
             while (!ValidDate)
             {
-                // The default text uses RTC.ToString() in the current culture, which
-                // DateTime.Parse below reads back the same way.
-                DialogResult result = GetUserInput("Device Clock Date & Time", "Enter Device Clock date and Time (MM/dd/yyyy hh:mm:ss AM/PM)", DeviceData.RTC.ToString(), ref DeviceClock, ControlPoint.X - 150, ControlPoint.Y + 50, false);
+                // The default text is in the prompted form, which DateTime.Parse below reads back
+                // with the invariant culture.
+                DialogResult result = GetUserInput("Device Clock Date & Time", "Enter Device Clock date and Time (MM/dd/yyyy hh:mm:ss AM/PM)", DeviceData.RTC.ToString("MM/dd/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture), ref DeviceClock, ControlPoint.X - 150, ControlPoint.Y + 50, false);
                 if (result == DialogResult.OK)
                 {
                     try
                     {
                         ValidDate = true;
-                        DeviceClockParsed = DateTime.Parse(DeviceClock);
+                        DeviceClockParsed = DateTime.Parse(DeviceClock, CultureInfo.InvariantCulture);
                     }
                     catch
                     {

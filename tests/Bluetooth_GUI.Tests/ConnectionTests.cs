@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using InTheHand.Net.Sockets;
 using Xunit;
@@ -192,11 +194,16 @@ namespace Bluetooth_GUI.Tests
                 Assert.Equal("TAG-42", app.Form.SimulatorItems.Tag_ID);
                 Assert.Equal("TAG-42", app.Text("textBoxTag"));
                 DateTime date = new DateTime(2021, 3, 4), clock = new DateTime(2020, 1, 2, 10, 0, 0);
+                // Typed month first as prompted, on a PC whose culture puts the day first.
+                // The click's handler runs in the culture of the thread that starts it.
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
                 IAsyncResult click = app.Raise("textBoxCommissionedDate");
                 app.AnswerInput("3/x/2021");
                 Assert.Equal("Invalid date", app.AnswerMessageBox("Retry"));
-                app.AnswerInput(date.ToString("d"));
+                app.AnswerInput("03/04/2021");
                 app.Finish(click);
+                Thread.CurrentThread.CurrentCulture = culture;
                 Assert.Equal(date, app.Form.SimulatorItems.Commission_Date);
                 Assert.Equal(date.ToString("M/d/yyyy"), app.Text("textBoxCommissionedDate"));
                 app.Edit("textBoxDeviceClock", clock.ToString());
