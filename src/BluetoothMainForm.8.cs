@@ -824,13 +824,16 @@ namespace Bluetooth_GUI
             if (Closing == true) return;
             // Draw into an off-screen bitmap first, then copy it to the panel in one step.
             // Painting is skipped while the form is closing.
+            if (offScreenCalibrationDiagramBMP != null) offScreenCalibrationDiagramBMP.Dispose();
             offScreenCalibrationDiagramBMP = new Bitmap(panelCalibrationDiagram.Width, panelCalibrationDiagram.Height);
             Graphics gOffscreen = Graphics.FromImage(offScreenCalibrationDiagramBMP);
             gOffscreen.Clear(Color.White);
             GraphDrawing.DrawCalibrationDiagram(ref gOffscreen, DeviceData.CalAndConfig.PositionTransmitterEndpointLimits.Low, DeviceData.CalAndConfig.PositionTransmitterEndpointLimits.High, panelCalibrationDiagram.Width, panelCalibrationDiagram.Height);
+            gOffscreen.Dispose();
             if (Closing == true) return;
             Graphics g = panelCalibrationDiagram.CreateGraphics();
             g.DrawImage(offScreenCalibrationDiagramBMP, 0, 0);
+            g.Dispose();
         }
 
         private ErrorCodes ReadCalibrationStatus()
