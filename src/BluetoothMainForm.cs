@@ -544,8 +544,14 @@ namespace Bluetooth_GUI
 			// If it is already held, this handler blocks the UI thread until that holder releases
 			// it.
 			OKToDrawActuatorOutputSem.WaitOne();
-			PaintActuatorOutput();
-			OKToDrawActuatorOutputSem.Release();
+			try
+			{
+				PaintActuatorOutput();
+			}
+			finally
+			{
+				OKToDrawActuatorOutputSem.Release();
+			}
 		}
 
 		private void panelCommandAndPosition_Paint(object sender, PaintEventArgs e)
@@ -554,8 +560,14 @@ namespace Bluetooth_GUI
 			// held for the whole of PaintCommandAndPosition. Without it, two draws could each
 			// replace offScreenCommandAndPositionBMP while the other is still using it.
 			OKToDrawCommandAndPositionSem.WaitOne();
-			PaintCommandAndPosition();
-			OKToDrawCommandAndPositionSem.Release();
+			try
+			{
+				PaintCommandAndPosition();
+			}
+			finally
+			{
+				OKToDrawCommandAndPositionSem.Release();
+			}
 		}
 
 		/// <summary>
@@ -575,6 +587,7 @@ namespace Bluetooth_GUI
 				return;
 
 			/* Create off screen bitmap. */
+			if (offScreenCommandAndPositionBMP != null) offScreenCommandAndPositionBMP.Dispose();
 			offScreenCommandAndPositionBMP = new Bitmap(panelCommandAndPosition.Width, panelCommandAndPosition.Height);
 
 			/* Create a graphics object for the off screen bitmap. */
@@ -591,6 +604,7 @@ namespace Bluetooth_GUI
 			// drawn as received. Position is drawn after command on the same bitmap, so it lands
 			// on top wherever the two overlap.
 			GraphDrawing.PositionDraw(ref g1, panelCommandAndPosition.Width, panelCommandAndPosition.Height, GetReversedPosition(DeviceData.ActuatorPosition.GetDouble()), GetMinimumActuatorTravel(), GetMaxActuatorPosition(), " " + GetTravelUnitsOrPercentage());
+			g1.Dispose();
 			// Closing is checked again because it can be set while the gauges are being drawn. In
 			// that case the finished bitmap is not copied to the panel.
 			if (Closing)
@@ -601,6 +615,7 @@ namespace Bluetooth_GUI
 			// Copies the whole frame at the panel's top-left corner. The bitmap was sized from the
 			// panel's own Width and Height, so it covers the panel exactly.
 			g.DrawImage(offScreenCommandAndPositionBMP, 0, 0);
+			g.Dispose();
 		}
 	}
 }
