@@ -12,7 +12,12 @@ namespace Bluetooth_GUI
         public ClearErrorOptions()
         {
             InitializeComponent();
+            buttonClearCurrent.Click += (s, e) => ButtonChosen = true;
+            buttonClearHistoric.Click += (s, e) => ButtonChosen = true;
+            buttonCancel.Click += (s, e) => ButtonChosen = true;
         }
+
+        private bool ButtonChosen;
 
         public CLEAR_ERRORS_OPTIONS Show(int XPos, int YPos)
         {
@@ -48,7 +53,9 @@ namespace Bluetooth_GUI
                 this.Top = YPos;
             }
 
-            CLEAR_ERRORS_OPTIONS choice = (CLEAR_ERRORS_OPTIONS)ShowDialog();
+            ButtonChosen = false;
+            DialogResult result = ShowDialog();
+            CLEAR_ERRORS_OPTIONS choice = ButtonChosen ? (CLEAR_ERRORS_OPTIONS)result : CLEAR_ERRORS_OPTIONS.CANCEL_CLEAR_ERRORS;
 
             return choice;
         }

@@ -31,12 +31,15 @@ namespace Bluetooth_GUI.Tests
             app.Do(() => list.SelectedItem = item);
         }
 
-        /// <summary>Manufacturing-mode Clear: presses an options button.</summary>
+        /// <summary>Manufacturing-mode Clear: presses an options button, or with none closes the window.</summary>
         public static void ClearWithOption(AppHost app, string button)
         {
             IAsyncResult click = app.Click("buttonClearErrors");
             Form d = app.Dialog(f => f is ClearErrorOptions, "clear options");
-            app.Do(() => d.Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
+            if (button == null)
+                app.Do(d.Close);
+            else
+                app.Do(() => d.Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
             app.Finish(click);
         }
 
@@ -171,6 +174,7 @@ namespace Bluetooth_GUI.Tests
             using (AppHost app = Diag.Start(true, true, StallTotalsAndLog))
             {
                 Diag.ClearWithOption(app, "Cancel");
+                Diag.ClearWithOption(app, null);
                 Assert.Equal(new[] { 3, 5 }, Diag.Stall(app));
                 Assert.Single(app.Form.SimulatorItems.RunningErrorLogRaw.ErrorLogList);
             }
