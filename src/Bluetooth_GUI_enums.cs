@@ -417,6 +417,7 @@ namespace Bluetooth_GUI
         DOUBLE,
         BOOL,
         INTEGER,
+        STRING,
     }
 
     public enum StrokeLimitTextBoxEnum

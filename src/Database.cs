@@ -127,7 +127,7 @@ namespace Bluetooth_GUI
 
         public ControlTagClass(ref string NewStringData, string NewLabel, COMMAND_IDS NewCommandID, int NewModifyIndex)
         {
-            DataType = TextBoxDataTypeEnum.BOOL;
+            DataType = TextBoxDataTypeEnum.STRING;
             PopupBoxLabel = NewLabel;
             // Only the string reference is kept. If the caller later points its variable at a new
             // string, the tag still holds the old one.
