@@ -597,10 +597,9 @@ namespace Bluetooth_GUI
             Alarm = Data.Alarm;
 
             OperationalMode = Data.OperationalMode;
-            // ActiveErrors is not taken from Data. It is replaced by a new DeviceErrorsClass
-            // instance, and any code still holding the previous instance keeps seeing its old
-            // contents.
-            ActiveErrors = new DeviceErrorsClass();
+            // ActiveErrors is replaced by a copy of Data's collection, and any code still holding
+            // the previous instance keeps seeing its old contents.
+            ActiveErrors = Data.ActiveErrors.GetCopy();
             OperationalSubmodeAuto = Data.OperationalSubmodeAuto;
             OperationalSubmodeManual = Data.OperationalSubmodeManual;
             FeedbackType = Data.FeedbackType;
