@@ -337,7 +337,7 @@ namespace Bluetooth_GUI
 			if (ActuatorMax == 0) {
 				return;
 			}
-			DrawActuatorBar(ref g, value, BarLeft, BMPHeight, 2000);
+			DrawActuatorBar(ref g, value, BarLeft, BMPHeight, ActuatorMax);
 			// This is integer division, so a bar shorter than 160 px gives 0 and no intermediate
 			// tics. Example: BarHeight 400 gives 200 / 80 = 2, then 2000 / 2 = 1000, so tics are
 			// drawn at +1000 and -1000.
