@@ -128,12 +128,13 @@ namespace Bluetooth_GUI
             }
 
             // keep the caller informed of the button output
+            ButtonDownTime = default(DateTime);
             System.Windows.Forms.DialogResult ret = frm.ShowDialog();
 
             // Time runs from the last mouse-down on OK until ShowDialog returns, so it includes
             // the release and the close.
             TimeSpan t = DateTime.Now - ButtonDownTime;
-            OKHoldTime = (int)t.TotalMilliseconds;
+            OKHoldTime = ButtonDownTime == default(DateTime) ? 0 : (int)t.TotalMilliseconds;
 
             value = txtInput.Text;
             return ret;
