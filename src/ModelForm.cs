@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Bluetooth_GUI
@@ -324,7 +325,7 @@ namespace Bluetooth_GUI
             float f = 0;
             // A failed parse leaves f at 0, so text that is not a number fails whenever the low
             // limit is above zero.
-            float.TryParse(thrustInput, out f);
+            float.TryParse(thrustInput, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out f);
 
             if ((f < thrustLimitLow) || (f > thrustLimitHigh))
             {
@@ -335,9 +336,9 @@ namespace Bluetooth_GUI
                     return false;
                 }
             }
-            // Output is the parsed value formatted with the current culture, e.g. with a '.'
-            // separator ".75" becomes "0.75" and "2000.0" becomes "2000".
-            thrustOutput = f.ToString();
+            // Output is the parsed value formatted with the invariant culture, e.g. ".75"
+            // becomes "0.75" and "2000.0" becomes "2000".
+            thrustOutput = f.ToString(CultureInfo.InvariantCulture);
             return true;
         }
 
@@ -347,7 +348,7 @@ namespace Bluetooth_GUI
         private bool CheckStrokeRange(string strokeInput, out string strokeOutput)
         {
             float f = 0;
-            float.TryParse(strokeInput, out f);
+            float.TryParse(strokeInput, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out f);
 
             if ((f < strokeLimitLow) || (f > strokeLimitHigh))
             {
@@ -357,7 +358,7 @@ namespace Bluetooth_GUI
                     return false;
                 }
             }
-            strokeOutput = f.ToString();
+            strokeOutput = f.ToString(CultureInfo.InvariantCulture);
             return true;
         }
 
