@@ -247,10 +247,9 @@ namespace Bluetooth_GUI
             //Cal xfmr
             this.BumplessTransfer = Data.BumplessTransfer;
             this.BumplessTransferValue.Value = Data.BumplessTransferValue.Value;
-            // This assigns the reference, so afterwards this instance and Data share one
-            // CalPositionTransmitterClass and its two LimitedIntegerClass fields. A change made
-            // through either one shows in both.
-            this.CalPositionTransmitter = Data.CalPositionTransmitter;
+            // This takes a deep copy, so this instance and Data each keep their own
+            // CalPositionTransmitterClass and its two LimitedIntegerClass fields.
+            this.CalPositionTransmitter = Utilities.DeepClone(Data.CalPositionTransmitter);
             // SetRawVal copies the raw count rather than the scaled value. The value therefore
             // carries over unchanged only while both sides use the same Multiplier, which
             // ConfigDrivesClass sets to 10.
@@ -585,7 +584,8 @@ namespace Bluetooth_GUI
                     double Temp = Math.Round(LowLimit / ConversionFactor);
                     double Mod = Temp % StepSizeMetric;
                     
-                        Temp = Temp + (StepSizeMetric - Mod);
+                        if (Mod != 0)
+                            Temp = Temp + (StepSizeMetric - Mod);
                     
                     return Temp;
                 }
@@ -606,9 +606,9 @@ namespace Bluetooth_GUI
                 }
                 else if (UnitsOfMeasureLocal == UnitsOfMeasure.Metric)
                 {
-                    // Math.Ceiling leaves a whole number of imperial units, so a low limit of 10
-                    // mm (0.39 in) is stored as 1 in.
-                    LowLimit = Math.Ceiling(value*ConversionFactor);
+                    // Math.Ceiling rounds up to a multiple of StepSize, so a low limit of 10
+                    // mm (0.39 in) is stored as 0.4 in with a 0.1 in step.
+                    LowLimit = Math.Ceiling(value*ConversionFactor/StepSize)*StepSize;
                 }
             }
         }
@@ -653,8 +653,8 @@ namespace Bluetooth_GUI
                 }
                 else if (UnitsOfMeasureLocal == UnitsOfMeasure.Metric)
                 {
-                    // Math.Floor likewise stores a whole number of imperial units, rounded down.
-                    HighLimit = Math.Floor(value*ConversionFactor);
+                    // Math.Floor likewise rounds down to a multiple of StepSize.
+                    HighLimit = Math.Floor(value*ConversionFactor/StepSize)*StepSize;
                 }
             }
         }
@@ -867,9 +867,9 @@ namespace Bluetooth_GUI
                     int Temp = (int)Math.Round(LowLimit / ConversionFactor);
                     int Mod = Temp % StepSizeMetric;
                     
-                        // The result is always greater than the rounded value, since a whole step
-                        // is added when Mod is 0.
-                        Temp = Temp + (int)(StepSizeMetric - Mod);
+                        // The value is raised only when Mod is not 0.
+                        if (Mod != 0)
+                            Temp = Temp + (int)(StepSizeMetric - Mod);
                     
                     return Temp;
                 }
@@ -916,8 +916,8 @@ namespace Bluetooth_GUI
                     Temp = Temp - Mod;
 
                     // Keeps the metric range from inverting once the low limit has been pushed up.
-                    // StallTimeFor1PercentCalibratedTravel has limits 5 and 5 with step 1: the low
-                    // becomes 6 and the high 5, so the high is raised to 6.
+                    // StallTimeFor1PercentCalibratedTravel has limits 5 and 5 with step 1, and
+                    // both show as 5.
                     if (Temp < (int)LowLimitImpOrMetric)
                     {
                         Temp = (int)LowLimitImpOrMetric;
