@@ -102,7 +102,7 @@
                           if (Item.Data == ((int)DeviceData.CalAndConfig.ControlSignal))
                               comboBoxConfigControlSignal.SelectedItem = Item;
                           if (comboBoxConfigControlSignal.SelectedItem == null)
-                              comboBoxConfigControlSignal.SelectedItem = (int)0;
+                              comboBoxConfigControlSignal.SelectedItem = 0;
                       }
 
                   }

@@ -659,11 +659,11 @@ namespace Bluetooth_GUI
         private void comboBoxUnits_SelectedValueChanged(object sender, EventArgs e)
         {
             // The metric note is shown only for "Metric". Any other text hides it.
-            if ((String)comboBoxUnits.Text == "Imperial")
+            if (comboBoxUnits.Text == "Imperial")
             {
                 labelMetricNote.Visible = false;
             }
-            else if ((String)comboBoxUnits.Text == "Metric")
+            else if (comboBoxUnits.Text == "Metric")
             {
                 labelMetricNote.Visible = true;
             }

@@ -192,8 +192,8 @@ namespace Bluetooth_GUI
                     }
                 }
 
-                TDFP.MaximumOutput = (double)0;
-                TDFP.MinimumOutput = (double)100;
+                TDFP.MaximumOutput = 0;
+                TDFP.MinimumOutput = 100;
 
                 for (int p = 4; p < NumPointsForCalculation; p++)
                 {
@@ -252,8 +252,8 @@ namespace Bluetooth_GUI
                 // SampleRate is in seconds, so dead time is turned into ms and T86 stays in s. With
                 // command change at 20, feedback change at 25, PFeedback85 at 120 and SampleRate
                 // 0.01, Deadtime is 50 and T86 is 1.0.
-                TDFP.Deadtime = (TDFP.PFeedbackChanged - TDFP.PCommandChanged) * (double)TD[Index].SampleRate * 1000.0;
-                TDFP.T86 = (TDFP.PFeedback85 - TDFP.PCommandChanged) * (double)TD[Index].SampleRate;
+                TDFP.Deadtime = (TDFP.PFeedbackChanged - TDFP.PCommandChanged) * TD[Index].SampleRate * 1000.0;
+                TDFP.T86 = (TDFP.PFeedback85 - TDFP.PCommandChanged) * TD[Index].SampleRate;
 
                 // in case we don't have the whole set of trends we just use those available
                 if ((TD[Index].FB.Length > TDFP.PMaxOutput) && (TD[Index].FB.Length > TDFP.PMinOutput))
@@ -262,7 +262,7 @@ namespace Bluetooth_GUI
                     TDFP.MinimumOutput = TD[Index].FB[TDFP.PMinOutput];
                     // Worked number: FB 25 at point 30 and FB 75 at point 80 give 50/50/0.01 =
                     // 100 %/sec with SampleRate 0.01.
-                    TDFP.AverageSpeed = (TD[Index].FB[TDFP.PFeedback75] - TD[Index].FB[TDFP.PFeedback25]) / (TDFP.PFeedback75 - TDFP.PFeedback25) / (double)TD[Index].SampleRate;
+                    TDFP.AverageSpeed = (TD[Index].FB[TDFP.PFeedback75] - TD[Index].FB[TDFP.PFeedback25]) / (TDFP.PFeedback75 - TDFP.PFeedback25) / TD[Index].SampleRate;
                 }
             }
 

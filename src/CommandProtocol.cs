@@ -79,7 +79,7 @@ namespace Bluetooth_GUI
 
             UInt16 CRC = CRC16.ComputeChecksum(MessageOutBytes,254);
 
-            MessageOut.CRC = (UInt16) CRC;
+            MessageOut.CRC = CRC;
             MessageOutBytes = MessageOut.ToBytes();
 
             if (UseAES)
@@ -1565,9 +1565,9 @@ namespace Bluetooth_GUI
             DebugLog.WriteToDebugLog(LOG_LEVEL.LEVEL_3, "Control Signal".PadRight(20) + "Feedback Signal".PadRight(20) + "Actuator Output".PadRight(20));
             for (int Index = 0; Index < NumberOfPointsInThisPacket; Index++)
             {
-                TrendData.CS[Index + StartingIndex] = (double)BitConverter.ToInt16(MessageIn.Data, p) / 100.0; p += sizeof(UInt16);
-                TrendData.FB[Index + StartingIndex] = (double)BitConverter.ToInt16(MessageIn.Data, p) / 100.0; p += sizeof(UInt16);
-                TrendData.AO[Index + StartingIndex] = ((double)BitConverter.ToInt16(MessageIn.Data, p) / 2000.0) * 100.0; p += sizeof(UInt16);
+                TrendData.CS[Index + StartingIndex] = BitConverter.ToInt16(MessageIn.Data, p) / 100.0; p += sizeof(UInt16);
+                TrendData.FB[Index + StartingIndex] = BitConverter.ToInt16(MessageIn.Data, p) / 100.0; p += sizeof(UInt16);
+                TrendData.AO[Index + StartingIndex] = (BitConverter.ToInt16(MessageIn.Data, p) / 2000.0) * 100.0; p += sizeof(UInt16);
                 DebugLog.WriteToDebugLog(LOG_LEVEL.LEVEL_3, TrendData.CS[Index + StartingIndex].ToString().PadRight(20) + TrendData.FB[Index + StartingIndex].ToString().PadRight(20) + TrendData.AO[Index + StartingIndex].ToString().PadRight(20));
             }
             TrendData.PointsReadToHost += NumberOfPointsInThisPacket;
@@ -2021,7 +2021,7 @@ namespace Bluetooth_GUI
                 MessageOut.CommandID = (UInt16)COMMAND_IDS.READ_SERVICE_DATA;
 
                 DebugLog.WriteToDebugLog(LOG_LEVEL.LEVEL_2, "ThisPacketNumber:".PadRight(30) + ThisPacketNumber.ToString());
-                Utilities.U16IntoMessage((UInt16)ThisPacketNumber, ref MessageOut.Data, ref p);
+                Utilities.U16IntoMessage(ThisPacketNumber, ref MessageOut.Data, ref p);
                 ret = SendCommand(ref MessageOut, ref MessageIn);
 
                 String PacketHeader = "";

@@ -337,7 +337,7 @@ namespace Bluetooth_GUI
                 case UnitsOfMeasure.Metric:
                     // Psi to bar: 1000 psi / 14.5037 = 68.95, rounded to 69. The int result drops
                     // resolution below 1 bar, so 7 psi gives 0.
-                    return (int)System.Math.Round((double)pressure / 14.5037);
+                    return (int)System.Math.Round(pressure / 14.5037);
                 default:
                     return 0;
             }
@@ -355,7 +355,7 @@ namespace Bluetooth_GUI
                     // Math.Round defaults to round-half-to-even, so an exact .5 goes to the even
                     // neighbour. Inputs beyond about ±482 million give a quotient outside int
                     // range, and the unchecked cast then yields an unspecified value.
-                    return (int)System.Math.Round((double)force / 0.2248);
+                    return (int)System.Math.Round(force / 0.2248);
                 default:
                     return 0;
             }
@@ -371,7 +371,7 @@ namespace Bluetooth_GUI
                 case UnitsOfMeasure.Metric:
                     // Pound-force inches to newton metres: 885 lbf·in / 8.8507 = 99.99, rounded to
                     // 100.
-                    return (int)System.Math.Round((double)torque / 8.8507);
+                    return (int)System.Math.Round(torque / 8.8507);
                 default:
                     return 0;
             }

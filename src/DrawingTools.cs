@@ -591,11 +591,11 @@ namespace Bluetooth_GUI
 			System.Drawing.Brush PinkBrush = new System.Drawing.SolidBrush(COLORS.PINK);
 			System.Drawing.Font TicFont = new System.Drawing.Font("Microsoft Sans Serif", 8);
 			//check if is more recent than EndTime.
-			double MaxTime = TD.PointsReadToHost * (double)TD.SampleRate;
-			double MaxReadTime = TD.PointsReadToHost * (double)TD.SampleRate;
+			double MaxTime = TD.PointsReadToHost * TD.SampleRate;
+			double MaxReadTime = TD.PointsReadToHost * TD.SampleRate;
 			double ValidCollectMaxTime = (double)Math.Min(Math.Min(MaxReadTime, EndTime), MaxTime);
 			// A point's time is its index multiplied by SampleRate.
-			double ReadyDataTime = TD.LastValidPoint * (double)TD.SampleRate;	//points which are ready to draw
+			double ReadyDataTime = TD.LastValidPoint * TD.SampleRate;	//points which are ready to draw
 			
 			//need to draw from previous end point to present
 			if (TD.LastDrawTime != EndTime) {

@@ -980,7 +980,7 @@ namespace Bluetooth_GUI
                 ColumnName = Convert.ToChar(65 + modulo).ToString() + ColumnName;
                 // Removing the digit just emitted before dividing keeps the carry right. For 52:
                 // modulo 25 gives 'Z', then (52-25)/26 = 1 gives 'A', so the result is "AZ".
-                dividend = (int)((dividend - modulo) / 26);
+                dividend = (dividend - modulo) / 26;
             }
 
             return ColumnName + rownumber.ToString();

@@ -869,7 +869,7 @@ namespace Bluetooth_GUI
                     
                         // The value is raised only when Mod is not 0.
                         if (Mod != 0)
-                            Temp = Temp + (int)(StepSizeMetric - Mod);
+                            Temp = Temp + (StepSizeMetric - Mod);
                     
                     return Temp;
                 }
@@ -918,9 +918,9 @@ namespace Bluetooth_GUI
                     // Keeps the metric range from inverting once the low limit has been pushed up.
                     // StallTimeFor1PercentCalibratedTravel has limits 5 and 5 with step 1, and
                     // both show as 5.
-                    if (Temp < (int)LowLimitImpOrMetric)
+                    if (Temp < LowLimitImpOrMetric)
                     {
-                        Temp = (int)LowLimitImpOrMetric;
+                        Temp = LowLimitImpOrMetric;
                     }
                    
                     return Temp;

@@ -32,7 +32,7 @@ namespace Bluetooth_GUI
                 // default date.
                 if (year > 0 && MessageIn.Data[DataIndex + 1] > 0 && MessageIn.Data[DataIndex] > 0)
                 {
-                    ReturnDate = new System.DateTime(year, (int)MessageIn.Data[DataIndex + 1], (int)MessageIn.Data[DataIndex]);
+                    ReturnDate = new System.DateTime(year, MessageIn.Data[DataIndex + 1], MessageIn.Data[DataIndex]);
                 }
                 else
                     ReturnDate = new System.DateTime(2010, 1, 1);
@@ -480,13 +480,13 @@ namespace Bluetooth_GUI
             // into DeviceData stay changed.
             try
             {
-                DeviceData.CalAndConfig.ControlSignal = ToEnum<CONTROL_SIGNAL_TYPE>((int)System.BitConverter.ToUInt16(MessageIn.Data, p));
+                DeviceData.CalAndConfig.ControlSignal = ToEnum<CONTROL_SIGNAL_TYPE>(System.BitConverter.ToUInt16(MessageIn.Data, p));
                 p = p + 2;
-                DeviceData.CalAndConfig.PowerUpMode = ToEnum<POWER_UP_TYPE>((int)System.BitConverter.ToUInt16(MessageIn.Data, p));
+                DeviceData.CalAndConfig.PowerUpMode = ToEnum<POWER_UP_TYPE>(System.BitConverter.ToUInt16(MessageIn.Data, p));
                 p = p + 2;
-                DeviceData.CalAndConfig.ESDTripSignal = ToEnum<ESD_TRIP_OPTIONS>((int)System.BitConverter.ToUInt16(MessageIn.Data, p));
+                DeviceData.CalAndConfig.ESDTripSignal = ToEnum<ESD_TRIP_OPTIONS>(System.BitConverter.ToUInt16(MessageIn.Data, p));
                 p = p + 2;
-                DeviceData.CalAndConfig.Failsafe = ToEnum<FAILSAFE_TYPE>((int)System.BitConverter.ToUInt16(MessageIn.Data, p));
+                DeviceData.CalAndConfig.Failsafe = ToEnum<FAILSAFE_TYPE>(System.BitConverter.ToUInt16(MessageIn.Data, p));
                 p = p + 2;
 
                 IntVal = System.BitConverter.ToUInt16(MessageIn.Data, p);
@@ -496,7 +496,7 @@ namespace Bluetooth_GUI
                 p = p + 2;
 
 
-                DeviceData.CalAndConfig.BumplessTransfer = ToEnum<ON_OFF_TYPE>((int)System.BitConverter.ToUInt16(MessageIn.Data, p));
+                DeviceData.CalAndConfig.BumplessTransfer = ToEnum<ON_OFF_TYPE>(System.BitConverter.ToUInt16(MessageIn.Data, p));
                 p = p + 2;
                 IntVal = System.BitConverter.ToUInt16(MessageIn.Data, p);
                 // The wire holds a count of steps; for example, 3 with StepSize 5 gives 15. The
@@ -505,7 +505,7 @@ namespace Bluetooth_GUI
                 p = p + 2;
 
 
-                DeviceData.CalAndConfig.MinimumModulating = ToEnum<ON_OFF_TYPE>((int)System.BitConverter.ToUInt16(MessageIn.Data, p));
+                DeviceData.CalAndConfig.MinimumModulating = ToEnum<ON_OFF_TYPE>(System.BitConverter.ToUInt16(MessageIn.Data, p));
                 p = p + 2;
                 DeviceData.CalAndConfig.MinimumModulatingValue.Value.SetDouble(((double)System.BitConverter.ToUInt16(MessageIn.Data, p)) / 10);
                 p = p + 2;
@@ -529,13 +529,13 @@ namespace Bluetooth_GUI
                 p = p + 2;
                 p = p + 2;
 
-                DeviceData.CalAndConfig.TwoSpeed = ToEnum<TWO_SPEED_OPTIONS>((int)System.BitConverter.ToUInt16(MessageIn.Data, p));
+                DeviceData.CalAndConfig.TwoSpeed = ToEnum<TWO_SPEED_OPTIONS>(System.BitConverter.ToUInt16(MessageIn.Data, p));
                 p = p + 2;
 
                 DeviceData.CalAndConfig.Gain = System.BitConverter.ToUInt16(MessageIn.Data, p);
                 p = p + 2;
 
-                DeviceData.CalAndConfig.SolinoidSeat = ToEnum<ON_OFF_TYPE>((int)System.BitConverter.ToUInt16(MessageIn.Data, p));
+                DeviceData.CalAndConfig.SolinoidSeat = ToEnum<ON_OFF_TYPE>(System.BitConverter.ToUInt16(MessageIn.Data, p));
                 p = p + 2;
 
                 DeviceData.CalAndConfig.CalStroke.Value.SetRawVal(System.BitConverter.ToUInt16(MessageIn.Data, p));
