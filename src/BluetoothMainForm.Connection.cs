@@ -980,7 +980,7 @@ namespace Bluetooth_GUI
 
 
 
-            string MaxTorque;
+            string ModelType;
 
             // These defaults stay in place when the model ID has fewer than three characters,
             // because the method returns before parsing.
@@ -1094,11 +1094,11 @@ namespace Bluetooth_GUI
 
             if (DeviceData.Model_ID.Length >= 3)
             {
-                MaxTorque = DeviceData.Model_ID.Substring(0, 3);
+                ModelType = DeviceData.Model_ID.Substring(0, 3);
                 // Any prefix other than X3R, X3D or X3L leaves the type UNKNOWN, with empty torque
                 // and travel units.
                 DeviceData.DeviceTravelType = DEVICE_TRAVEL_TYPE.UNKNOWN;
-                if (MaxTorque == "X3R" || MaxTorque == "X3D")
+                if (ModelType == "X3R" || ModelType == "X3D")
                 {
                     DeviceData.TorqueUnits = "lbf·in";
                     DeviceData.TravelUnits = "°";
@@ -1117,7 +1117,7 @@ namespace Bluetooth_GUI
 
 
                 }
-                if (MaxTorque == "X3L")
+                if (ModelType == "X3L")
                 {
                     DeviceData.TorqueUnits = "lbf";
                     DeviceData.TravelUnits = "in";
