@@ -69,15 +69,15 @@ namespace Bluetooth_GUI
             MessageOut.PacketSequenceNumber = PacketCount;	// sequential packet numbers used by Actuator Comm Module to optimize command response
             MessageOut.CRC = 0;
 
-            byte[] MessageOutBytes = new byte[256];
-            byte[] ReturnMessage = new byte[256];
+            byte[] MessageOutBytes = new byte[Message.PACKET_SIZE];
+            byte[] ReturnMessage = new byte[Message.PACKET_SIZE];
 
             // Send out command - command out calculates the
             // proper CRC for the message and inserts it into
             // the Packet structure.
             MessageOutBytes = MessageOut.ToBytes();
 
-            UInt16 CRC = CRC16.ComputeChecksum(MessageOutBytes,254);
+            UInt16 CRC = CRC16.ComputeChecksum(MessageOutBytes, Message.CRC_OFFSET);
 
             MessageOut.CRC = CRC;
             MessageOutBytes = MessageOut.ToBytes();
@@ -88,7 +88,7 @@ namespace Bluetooth_GUI
             }
             if (DebugLog.WriteCOMMessages && UseAES)
             {
-                DebugLog.WriteByteArrayToLog(LOG_LEVEL.LEVEL_1, "Command Out AES:    ", ref MessageOutBytes, 256);
+                DebugLog.WriteByteArrayToLog(LOG_LEVEL.LEVEL_1, "Command Out AES:    ", ref MessageOutBytes, Message.PACKET_SIZE);
             }
 
             sw.Reset();
@@ -102,7 +102,7 @@ namespace Bluetooth_GUI
                 }
                 if (DebugLog.WriteCOMMessages)
                 {
-                    DebugLog.WriteByteArrayToLog(LOG_LEVEL.LEVEL_1, "Command Out:        ", ref MessageOutBytes, 256);
+                    DebugLog.WriteByteArrayToLog(LOG_LEVEL.LEVEL_1, "Command Out:        ", ref MessageOutBytes, Message.PACKET_SIZE);
                 }
 
                 if(!ParentControl.BC.peerStream.CanWrite)
@@ -115,7 +115,7 @@ namespace Bluetooth_GUI
                     return ErrorCodes.SOCKET_CLOSED;
                 }
 
-                ParentControl.BC.peerStream.Write(MessageOutBytes, 0, 256);
+                ParentControl.BC.peerStream.Write(MessageOutBytes, 0, Message.PACKET_SIZE);
 
                 // insert received data into Packet structure
                 if (!ParentControl.BC.peerStream.CanRead)
@@ -125,15 +125,15 @@ namespace Bluetooth_GUI
                     return ErrorCodes.SOCKET_CLOSED;
                 }
 
-                ret = ParentControl.BC.BTRead(ref ReturnMessage, 256, 400);
+                ret = ParentControl.BC.BTRead(ref ReturnMessage, Message.PACKET_SIZE, 400);
                 if (ret == ErrorCodes.BT_READ_OTHER_EXCEPTION)
                 {
                     Thread.Sleep(200);
-                    ret = ParentControl.BC.BTRead(ref ReturnMessage, 256, 400);
+                    ret = ParentControl.BC.BTRead(ref ReturnMessage, Message.PACKET_SIZE, 400);
                     if (ret == ErrorCodes.BT_READ_OTHER_EXCEPTION)
                     {
                         Thread.Sleep(200);
-                        ret = ParentControl.BC.BTRead(ref ReturnMessage, 256, 400);
+                        ret = ParentControl.BC.BTRead(ref ReturnMessage, Message.PACKET_SIZE, 400);
                     }
                 }
 
@@ -158,7 +158,7 @@ namespace Bluetooth_GUI
                 {
                     if (DebugLog.WriteCOMMessages & UseAES)
                     {
-                        DebugLog.WriteByteArrayToLog(LOG_LEVEL.LEVEL_1, "Return Message AES: ", ref ReturnMessage, 256);
+                        DebugLog.WriteByteArrayToLog(LOG_LEVEL.LEVEL_1, "Return Message AES: ", ref ReturnMessage, Message.PACKET_SIZE);
                     }
 
                     if (UseAES)
@@ -168,7 +168,7 @@ namespace Bluetooth_GUI
 
                     if (DebugLog.WriteCOMMessages)
                     {
-                        DebugLog.WriteByteArrayToLog(LOG_LEVEL.LEVEL_1, "Return Message:     ", ref ReturnMessage, 256);
+                        DebugLog.WriteByteArrayToLog(LOG_LEVEL.LEVEL_1, "Return Message:     ", ref ReturnMessage, Message.PACKET_SIZE);
                     }
 
                     // intialize the return message incase an error should happen
@@ -179,7 +179,7 @@ namespace Bluetooth_GUI
                         DebugLog.WriteMessageToLog(LOG_LEVEL.LEVEL_1, "Return Message", MessageIn);
                     }
                     // check CRC - use our crc computation here not the one in the actuator do this becaue if we send a message with a bad CRC the actuator wont respond at all
-                    UInt16 tempCRC = CRC16.ComputeChecksum(ReturnMessage,254);
+                    UInt16 tempCRC = CRC16.ComputeChecksum(ReturnMessage, Message.CRC_OFFSET);
                     if (DebugLog.WriteCOMMessages)
                     {
                         DebugLog.WriteToDebugLog(LOG_LEVEL.LEVEL_1, "Message In CRC: " + MessageIn.CRC.ToString() + "   Calculated CRC: " + tempCRC.ToString());
@@ -203,7 +203,7 @@ namespace Bluetooth_GUI
                         {
                             DebugLog.WriteToDebugLog(LOG_LEVEL.LEVEL_1, "Sequence numbers do not match");
                         }
-                        ret = ParentControl.BC.BTRead(ref ReturnMessage, 256, 400);
+                        ret = ParentControl.BC.BTRead(ref ReturnMessage, Message.PACKET_SIZE, 400);
                     }
                     else if (MessageIn.CRC != tempCRC) // crc is not valid.  Read the serial port again
                     {
@@ -925,11 +925,11 @@ namespace Bluetooth_GUI
         }
         public void ClearSessionData()
         {
-            LastRunningErrorLogPacket0 = new byte[238];
-            LastRecordedTrendListPacket0 = new byte[238];
-            LastErrorTotalsPrimary = new byte[238];
-            LastErrorTotalsDetail = new byte[238];
-            LastPSTLogPacket0 = new byte[238];
+            LastRunningErrorLogPacket0 = new byte[Message.DATA_SIZE];
+            LastRecordedTrendListPacket0 = new byte[Message.DATA_SIZE];
+            LastErrorTotalsPrimary = new byte[Message.DATA_SIZE];
+            LastErrorTotalsDetail = new byte[Message.DATA_SIZE];
+            LastPSTLogPacket0 = new byte[Message.DATA_SIZE];
         }
         public ErrorCodes GetErrorTotals( ref DeviceStorage DeviceData, ref bool DataChanged)
         {
@@ -959,7 +959,7 @@ namespace Bluetooth_GUI
                     if(!Utilities.ArraysEqual(LastErrorTotalsPrimary,MessageIn.Data))
                     {
                         DataChanged = true;
-                        Array.Copy(MessageIn.Data, LastErrorTotalsPrimary, sizeof(byte) * 238);
+                        Array.Copy(MessageIn.Data, LastErrorTotalsPrimary, sizeof(byte) * Message.DATA_SIZE);
                     }
                 }
                 else
@@ -967,7 +967,7 @@ namespace Bluetooth_GUI
                     if(!Utilities.ArraysEqual(LastErrorTotalsDetail,MessageIn.Data))
                     {
                         DataChanged = true;
-                        Array.Copy(MessageIn.Data, LastErrorTotalsDetail, sizeof(byte) * 238);
+                        Array.Copy(MessageIn.Data, LastErrorTotalsDetail, sizeof(byte) * Message.DATA_SIZE);
                     }
                 }
 
@@ -999,13 +999,13 @@ namespace Bluetooth_GUI
                 {
                     DeviceData.DeviceErrors.SetCurrentTotal(Utilities.ToEnum<DEVICE_ERROR_CODES>(ArrayOffset + ErrorCode), BitConverter.ToUInt16(LastErrorTotalsActive, p));
                     p += sizeof(UInt16);
-                    if (p >= (sizeof(byte) * 238))
+                    if (p >= (sizeof(byte) * Message.DATA_SIZE))
                     {
                         return ret;
                     }
                     DeviceData.DeviceErrors.SetHistoricTotal(Utilities.ToEnum<DEVICE_ERROR_CODES>(ArrayOffset + ErrorCode), BitConverter.ToUInt16(LastErrorTotalsActive, p));
                     p += sizeof(UInt16);
-                    if (p >= (sizeof(byte) * 238))
+                    if (p >= (sizeof(byte) * Message.DATA_SIZE))
                     {
                         return ret;
                     }
@@ -1072,7 +1072,7 @@ namespace Bluetooth_GUI
                         return ErrorCodes.NO_ERROR;
                     }
                     PSTLog.PSTEventList.Clear();
-                    Array.Copy(MessageIn.Data, LastPSTLogPacket0, sizeof(byte) * 238);
+                    Array.Copy(MessageIn.Data, LastPSTLogPacket0, sizeof(byte) * Message.DATA_SIZE);
                     DataChanged = true;
                 }
 
@@ -1618,7 +1618,7 @@ namespace Bluetooth_GUI
                         DebugLog.WriteToDebugLog(LOG_LEVEL.LEVEL_2, "No Data was Changed");
                         return ErrorCodes.NO_ERROR;
                     }
-                    Array.Copy(MessageIn.Data, LastRecordedTrendListPacket0, sizeof(byte) * 238);
+                    Array.Copy(MessageIn.Data, LastRecordedTrendListPacket0, sizeof(byte) * Message.DATA_SIZE);
                     DataChanged = true;
                 }
     
@@ -1716,12 +1716,12 @@ namespace Bluetooth_GUI
             return ErrorCodes.NO_ERROR;
         }
 
-        private byte[] LastRunningErrorLogPacket0 = new byte[238];
-        private byte[] LastRecordedTrendListPacket0 = new byte[238];
-        private byte[] LastErrorTotalsPrimary = new byte[238];
-        private byte[] LastErrorTotalsDetail = new byte[238];
+        private byte[] LastRunningErrorLogPacket0 = new byte[Message.DATA_SIZE];
+        private byte[] LastRecordedTrendListPacket0 = new byte[Message.DATA_SIZE];
+        private byte[] LastErrorTotalsPrimary = new byte[Message.DATA_SIZE];
+        private byte[] LastErrorTotalsDetail = new byte[Message.DATA_SIZE];
         private byte[] LastErrorTotalsActive;
-        private byte[] LastPSTLogPacket0 = new byte[238];
+        private byte[] LastPSTLogPacket0 = new byte[Message.DATA_SIZE];
         public int LastRecordedTrend = 0;
 
         public ErrorCodes ReadOneErrorLogPacket(int StartingIndexOut, bool RelativeToFlash, ref List<DeviceRunningErrorLogItemRawClass> ErrorLogList, ref uint Index, ref uint EntryCount, ref UInt16 EntriesInPacket)
@@ -1850,7 +1850,7 @@ namespace Bluetooth_GUI
             {
                 DebugLog.WriteToDebugLog(LOG_LEVEL.LEVEL_1, "------------- Get Running Error Log ---------------");
                 // Get one packet to see what the total is...
-                int IndexOffset = (238 - (sizeof(UInt32) + sizeof(UInt32) + sizeof(UInt16))) / (6 + sizeof(UInt16));
+                int IndexOffset = (Message.DATA_SIZE - (sizeof(UInt32) + sizeof(UInt32) + sizeof(UInt16))) / (6 + sizeof(UInt16));
                 StartingIndexOut = -1 * IndexOffset;
 
                 ReadOneErrorLogPacket(StartingIndexOut, false, ref NewErrorLogList, ref Index, ref Count2, ref EntriesInPacket);
@@ -2183,7 +2183,7 @@ namespace Bluetooth_GUI
                 DebugLog.WriteToDebugLog(LOG_LEVEL.LEVEL_1, "Get Extra Config Data Error: " + ret.ToString());
                 return ret;
             }
-            Array.Copy(MessageIn.Data, 0, ExtraConfigData, 0, sizeof(Byte) * 238);
+            Array.Copy(MessageIn.Data, 0, ExtraConfigData, 0, sizeof(Byte) * Message.DATA_SIZE);
             DebugLog.WriteByteArrayToLog(LOG_LEVEL.LEVEL_2, "Extra Config Data", ref ExtraConfigData,ExtraConfigData.Length);
 
             return ErrorCodes.NO_ERROR;
@@ -2195,7 +2195,7 @@ namespace Bluetooth_GUI
             DebugLog.WriteToDebugLog(LOG_LEVEL.LEVEL_1, "------------- Set Extra Config Data   ---------------");
             int p = 0;
             MessageOut.CommandID = (UInt16)COMMAND_IDS.SET_UI_STUFF;
-            Utilities.ByteArrayIntoMessage(ExtraConfigData, 238, ref MessageOut.Data, ref p);
+            Utilities.ByteArrayIntoMessage(ExtraConfigData, Message.DATA_SIZE, ref MessageOut.Data, ref p);
 
             ErrorCodes ret = SendCommand(ref MessageOut, ref MessageIn);
             if (ret == ErrorCodes.UNSUPPORTED_CMD || ret == ErrorCodes.UNKNOWN_CMD)

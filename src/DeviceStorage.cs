@@ -155,7 +155,7 @@ namespace Bluetooth_GUI
         /// Fixed at 238 bytes. CopyJustDataFrom copies this many bytes from the other record, so
         /// both arrays need at least this length.
         /// </summary>
-        public byte[] ExtraConfigData = new byte[238];
+        public byte[] ExtraConfigData = new byte[Message.DATA_SIZE];
 
         /// <summary>
         /// Rotary travel is always in degrees, whatever the unit setting; linear travel follows

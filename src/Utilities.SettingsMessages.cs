@@ -575,7 +575,7 @@ namespace Bluetooth_GUI
                 // The check runs after each store, so the last byte written sits at index 237.
                 // With p starting at 0, the 36-byte header (32 name, 2 rate, 2 count) leaves room
                 // for at most 202 data bytes.
-                if (p >= 238) break;
+                if (p >= Message.DATA_SIZE) break;
             }
             return ErrorCodes.NO_ERROR;
         }
