@@ -100,10 +100,7 @@ namespace Bluetooth_GUI
                     Utilities.SetControlVisibleFromGUIThread(progressBarTrendLoading, false);
                     CurrentlyPaintedTrend = NewTrend;
                     SelectTrend(CurrentlyPaintedTrend);
-                    if (NewTrend >= 0)
-                    {
-                        ReadOneCompleteTrendData(CurrentlyPaintedTrend);
-                    }
+                    ReadOneCompleteTrendData(CurrentlyPaintedTrend);
                 }
             }
             else
@@ -297,8 +294,8 @@ namespace Bluetooth_GUI
             int PacketsRead = 0;
             double pcpr;
 
-            // TrendNum is a position in TD, not a device trend index.
-            if (TrendNum >= TD.Count)
+            // TrendNum is a position in TD, not a device trend index; -1 means none.
+            if (TrendNum < 0 || TrendNum >= TD.Count)
             {
                 return;
             }
