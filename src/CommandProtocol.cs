@@ -1846,6 +1846,7 @@ namespace Bluetooth_GUI
             uint MostRecentEntryIndex = 0;
             int StartingIndexOut = 0;
             int PacketCount = 0;
+            ErrorCodes ret = ErrorCodes.NO_ERROR;
             try
             {
                 DebugLog.WriteToDebugLog(LOG_LEVEL.LEVEL_1, "------------- Get Running Error Log ---------------");
@@ -1853,7 +1854,11 @@ namespace Bluetooth_GUI
                 int IndexOffset = (Message.DATA_SIZE - (sizeof(UInt32) + sizeof(UInt32) + sizeof(UInt16))) / (6 + sizeof(UInt16));
                 StartingIndexOut = -1 * IndexOffset;
 
-                ReadOneErrorLogPacket(StartingIndexOut, false, ref NewErrorLogList, ref Index, ref Count2, ref EntriesInPacket);
+                ret = ReadOneErrorLogPacket(StartingIndexOut, false, ref NewErrorLogList, ref Index, ref Count2, ref EntriesInPacket);
+                if (ret != ErrorCodes.NO_ERROR)
+                {
+                    return ret;
+                }
 
                 Count1 = (Index / 65536) * 65536; // entry indexes are 16 bit, keep the upper part of the packet index
 
@@ -1879,19 +1884,27 @@ namespace Bluetooth_GUI
                 StartingIndex = (uint)(MostRecentEntryIndex - (TotalEntries - 1));
                 PacketCount = (int)TotalEntries / IndexOffset;
                 DataChanged = true;
-                LastTotalErrors = TotalEntries;
                 DeviceErrorLog.ErrorLogList.Clear();
 
                 for (int y = 0; y < PacketCount; y++)
                 {
                     StartingIndexOut = (int)StartingIndex + (y * IndexOffset);
-                    ReadOneErrorLogPacket(StartingIndexOut, false, ref NewErrorLogList, ref Index, ref Count2, ref EntriesInPacket);
+                    ret = ReadOneErrorLogPacket(StartingIndexOut, false, ref NewErrorLogList, ref Index, ref Count2, ref EntriesInPacket);
+                    if (ret != ErrorCodes.NO_ERROR)
+                    {
+                        return ret;
+                    }
                     DeviceErrorLog.ErrorLogList.AddRange(NewErrorLogList);
                 }
                 // read the rest of the entries
                 StartingIndexOut = (int)StartingIndex + (int)(PacketCount * IndexOffset);
-                ReadOneErrorLogPacket(StartingIndexOut, false, ref NewErrorLogList, ref Index, ref Count2, ref EntriesInPacket);
+                ret = ReadOneErrorLogPacket(StartingIndexOut, false, ref NewErrorLogList, ref Index, ref Count2, ref EntriesInPacket);
+                if (ret != ErrorCodes.NO_ERROR)
+                {
+                    return ret;
+                }
                 DeviceErrorLog.ErrorLogList.AddRange(NewErrorLogList);
+                LastTotalErrors = TotalEntries;
 
                 DeviceErrorLog.LastStartingIndexRecieved = StartingIndex;
                 DeviceErrorLog.TotalEntries = TotalEntries;

@@ -312,15 +312,22 @@ namespace Bluetooth_GUI.Tests
         }
     }
 
-    /// <summary>Passes the link to the device through, keeping each packet written, decrypted.</summary>
+    /// <summary>
+    /// Passes the link to the device through, keeping each packet written, decrypted. An answer
+    /// may fill a request's data and error as a device's reply: it returns true, and the reply is
+    /// read back in place of the echo.
+    /// </summary>
     public class LinkSpy : Stream
     {
         private readonly Stream Inner;
         private readonly List<Message> Packets = new List<Message>();
+        private readonly Func<Message, bool> Answer;
+        private readonly Queue<byte> Replies = new Queue<byte>();
 
-        public LinkSpy(Stream inner)
+        public LinkSpy(Stream inner, Func<Message, bool> answer = null)
         {
             Inner = inner;
+            Answer = answer;
         }
 
         public Message[] Sent(COMMAND_IDS id)
@@ -336,10 +343,33 @@ namespace Bluetooth_GUI.Tests
             Utilities.DecryptByteArray(ref p, null);
             lock (Packets)
                 Packets.Add(Utilities.GetMessageHeaderFromBytes(p));
-            Inner.Write(buffer, offset, count);
+            Message Reply = Utilities.GetMessageHeaderFromBytes(p);
+            if (Answer == null || !Answer(Reply))
+            {
+                Inner.Write(buffer, offset, count);
+                return;
+            }
+            Reply.CRC = new CRC16_Class().ComputeChecksum(Reply.ToBytes(), Message.CRC_OFFSET);
+            byte[] r = Reply.ToBytes();
+            Utilities.EncryptByteArray(ref r, null);
+            lock (Replies)
+                foreach (byte b in r)
+                    Replies.Enqueue(b);
         }
 
-        public override int Read(byte[] buffer, int offset, int count) => Inner.Read(buffer, offset, count);
+        public override int Read(byte[] buffer, int offset, int count)
+        {
+            lock (Replies)
+            {
+                int n = 0;
+                while (n < count && Replies.Count > 0)
+                    buffer[offset + n++] = Replies.Dequeue();
+                if (n > 0)
+                    return n;
+            }
+            return Inner.Read(buffer, offset, count);
+        }
+
         public override bool CanRead => Inner.CanRead;
         public override bool CanWrite => Inner.CanWrite;
         public override bool CanSeek => false;

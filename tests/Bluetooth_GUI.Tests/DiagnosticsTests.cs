@@ -95,8 +95,29 @@ namespace Bluetooth_GUI.Tests
             }
         }
 
+        /// <summary>
+        /// A device log of 30 Stall events, indexes 0 to 29, sent 28 to a packet, that refuses
+        /// the packet from index 0.
+        /// </summary>
+        private static bool ErrorLogRefusingFrom0(Message m)
+        {
+            if (m.CommandID != (ushort)COMMAND_IDS.REQUEST_ERROR_LOG)
+                return false;
+            int Start = BitConverter.ToInt32(m.Data, 0), Count;
+            Start = Start < 0 ? 30 + Start : Start;
+            Count = Math.Min(28, 30 - Start);
+            m.Error = (byte)(Start == 0 ? ErrorCodes.RANGE_ERROR : ErrorCodes.NO_ERROR);
+            m.Data = new byte[Message.DATA_SIZE];
+            BitConverter.GetBytes(Start).CopyTo(m.Data, 0);
+            BitConverter.GetBytes(30).CopyTo(m.Data, 4);
+            BitConverter.GetBytes((ushort)Count).CopyTo(m.Data, 8);
+            for (int i = 0; i < Count; i++)
+                BitConverter.GetBytes((ushort)STALL).CopyTo(m.Data, 16 + i * 8);
+            return true;
+        }
+
         [Fact]
-        public void StandInEmptyErrorLogIsNoErrorsNotALostConnection()
+        public void StandInEmptyErrorLogIsNoErrorsAndAFailedLogPacketIsALostConnection()
         {
             using (AppHost app = Diag.Start(false, false))
             {
@@ -104,6 +125,14 @@ namespace Bluetooth_GUI.Tests
                 Assert.Empty(app.Rows("listViewRunningErrorLog"));
                 AppHost.WaitFor(() => app.Field<Label>("labelOpStatusDiagnostics2").Text == "None", "no last error");
                 Assert.Equal(PANEL_SUB_MODE.BT_CONNECTED, app.Form.PanelSubMode);
+
+                // The log is neither drawn in part nor its total kept as read.
+                app.Spy(s => new LinkSpy(s, ErrorLogRefusingFrom0));
+                app.Dialog(f => f.GetType().Name == "MessageBoxForm", "lost connection");
+                Assert.Empty(app.Rows("listViewRunningErrorLog"));
+                Assert.Equal(0u, app.Field<CommandProtocol>("CP").LastTotalErrors);
+                Assert.Equal("Connection Lost.  Reconnect?", app.AnswerMessageBox("Cancel"));
+                AppHost.WaitFor(() => app.Form.PanelSubMode == PANEL_SUB_MODE.NOT_CONNECTED, "disconnected");
             }
         }
 
