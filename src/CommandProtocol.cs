@@ -1610,7 +1610,7 @@ namespace Bluetooth_GUI
                     return ret;
                 }
 
-                if (StartingIndexIn == 0)
+                if (StartingIndexIn == -1)
                 {
                     if(Utilities.ArraysEqual(LastRecordedTrendListPacket0,MessageIn.Data))
                     {
@@ -1618,11 +1618,11 @@ namespace Bluetooth_GUI
                         DebugLog.WriteToDebugLog(LOG_LEVEL.LEVEL_2, "No Data was Changed");
                         return ErrorCodes.NO_ERROR;
                     }
+                    DeviceData.SavedTrends.TrendList.Clear();
                     Array.Copy(MessageIn.Data, LastRecordedTrendListPacket0, sizeof(byte) * Message.DATA_SIZE);
                     DataChanged = true;
                 }
     
-                DeviceData.SavedTrends.TrendList.Clear();
 
                 p = 0;
                 StartingIndexOut = BitConverter.ToUInt16(MessageIn.Data, p);

@@ -97,12 +97,34 @@ namespace Bluetooth_GUI.Tests
             }
         }
 
+        /// <summary>A device list of 7 recorded trends: 5 in the first packet, 2 in the next.</summary>
+        private static bool SevenTrends(Message m)
+        {
+            if (m.CommandID != (ushort)COMMAND_IDS.REQUEST_RECORDED_TRENDS_LIST)
+                return false;
+            int Start = BitConverter.ToInt16(m.Data, 0) + 1, p = 0;
+            m.Data = new byte[Message.DATA_SIZE];
+            foreach (int v in new[] { Start, Math.Min(5, 7 - Start), 7, -1 })
+            {
+                BitConverter.GetBytes((short)v).CopyTo(m.Data, p);
+                p += 2;
+            }
+            for (int i = Start; i < Math.Min(Start + 5, 7); i++, p += 42)
+            {
+                BitConverter.GetBytes((short)i).CopyTo(m.Data, p);
+                m.Data[p + 10] = (byte)('A' + i);
+            }
+            return true;
+        }
+
         [Fact]
-        public void StandInTrendNameIsSentAndReadBackAndRecordStarts()
+        public void StandInTrendListOfTwoPacketsIsShownWholeNameIsSentAndReadBackAndRecordStarts()
         {
             using (AppHost app = TrendsUser.Start(false))
             {
+                app.Spy(s => new LinkSpy(s, SevenTrends));
                 app.OpenTrendsTab();
+                AppHost.WaitFor(() => app.Rows("listViewTrendsSaved").Length == 7, "both packets listed");
                 AppHost.WaitFor(() => app.Text("textBoxTrendsTrendSampleRate") == "10", "settings read and bounded");
                 app.Edit("textBoxTrendsTrendName", "Run A");
                 Assert.Equal("Run A", app.Text("textBoxTrendsTrendName"));
