@@ -298,6 +298,7 @@ namespace Bluetooth_GUI
             DebugSettings.ShowAllActuatorSearchResults = true;
             DebugSettings.SetFriendlyName = true;
             this.BackColor = System.Drawing.Color.Red;
+            timerHiddenMenu.Enabled = false;
         }
 
         private void pictureBox2_MouseLeave(object sender, EventArgs e)

@@ -262,6 +262,8 @@ namespace Bluetooth_GUI.Tests
                 LinkSpy link = app.Spy();
                 app.Raise("pictureBox2", "OnMouseDown", Press);
                 Form cycle = app.Dialog(f => f is TestCycleReset, "test cycle window");
+                // One hold opens one window: the hold timer stops with its tick.
+                Assert.False(app.Get(() => app.Field<System.Windows.Forms.Timer>("timerHiddenMenu").Enabled));
                 app.Raise("pictureBox2", "OnMouseLeave", EventArgs.Empty);
                 Func<string, Control> find = name => cycle.Controls.Find(name, true)[0];
                 Assert.Single(link.Sent(COMMAND_IDS.REQUEST_TEST_CYCLE_DATA));
