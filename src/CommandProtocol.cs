@@ -1623,7 +1623,6 @@ namespace Bluetooth_GUI
                     DataChanged = true;
                 }
     
-
                 p = 0;
                 StartingIndexOut = BitConverter.ToUInt16(MessageIn.Data, p);
                 p += sizeof(UInt16);
